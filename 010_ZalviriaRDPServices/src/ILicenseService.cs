@@ -1,0 +1,7 @@
+namespace Zalviria.RDP.Services
+{
+    internal interface ILicenseService
+    {
+        void Update();
+    }
+}

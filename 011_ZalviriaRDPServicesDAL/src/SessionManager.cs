@@ -1,0 +1,156 @@
+/*
+ * Exposes Remote Desktop sessions through the WindowsRdsMgmt.Instance singleton. List maps each
+ * session to an ERemoteSession and can filter by state, while Logoff and Disconnect pass a session
+ * ID straight through. The class keeps no state beyond its disposed flag, and every failure is
+ * logged and rethrown as DatabaseException 1350, 1351 or 1352.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Zalviria.Win.Core.Exceptions;
+using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Common.Enumerations;
+using Zalviria.RDP.Security;
+using Zalviria.Logging;
+
+namespace Zalviria.RDP.Services.DAL
+{
+    /// <summary>
+    /// Provides convient methods for maniuplating remote session
+    /// </summary>
+    public class SessionManager : DALBase, IDisposable
+    {
+        /// <summary>
+        /// Makes the body of Dispose run only once per instance.
+        /// </summary>
+        private bool disposed = false;
+
+        /// <summary>
+        /// Initializes a new instance of SessionManager.
+        /// </summary>
+        public SessionManager()
+        {
+
+        }
+
+        /// <summary>
+        /// Releases unmanaged and optionally managed resources.
+        /// </summary>
+        /// <param name="disposing">If disposing equals true, managed and unmanaged resources can be disposed. If false, only unmanaged resources can be disposed.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (!disposed)
+            {
+                if (disposing)
+                {
+                    // Dispose managed resources.
+                }
+
+                // Call Dispose in the base class and dispose unmanaged resources here.
+                disposed = true;
+            }
+
+            // The base class is disposed on every call, outside the once-only guard.
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Lists the specified sessions.
+        /// </summary>
+        /// <param name="state">The session state.</param>
+        /// <returns>List of remote users.</returns>
+        public List<ERemoteSession> List(SessionState state)
+        {
+            List<ERemoteSession> sessionList = null;
+
+            try
+            {
+                sessionList = new List<ERemoteSession>();
+                var sessions = WindowsRdsMgmt.Instance.ListSessions();
+                // When there are no sessions, or none are reported, the method returns an empty
+                // list, never null.
+                if (sessions == null || sessions.Count <= 0) return sessionList;
+
+                IEnumerable<WindowsRdsMgmt.RemoteSession> data = null;
+                // SessionState.Active selects Active connections and InActive selects Disconnected
+                // ones; any other SessionState value applies no filter and returns all sessions.
+                if (state == SessionState.Active)
+                {
+                    data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Active);
+                }
+                else if (state == SessionState.InActive)
+                {
+                    data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Disconnected);
+                }
+                else
+                {
+                    data = sessions;
+                }
+
+                // The Where filter is lazy and is only evaluated while this loop enumerates it.
+                foreach (var session in data)
+                {
+                    var remote = new ERemoteSession
+                    {
+                        Username = session.UserName,
+                        SessionID = session.SessionID,
+                        ClientIP = session.ClientIP,
+                        ClientName = session.ClientName,
+                        LoginTime = session.LoginTime,
+                        ConnectTime = session.ConnectTime,
+                        DisconnectTime = session.DisconnectTime,
+                        IdleTime = session.IdleTime,
+                        State = Enum.GetName(typeof(WindowsRdsMgmt.ConnectionState), session.State)
+                    };
+
+                    sessionList.Add(remote);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+                throw new DatabaseException(1350, "Error listing user sessions from server.");
+            }
+
+            return sessionList;
+        }
+
+        /// <summary>
+        /// Logoffs the specified session id.
+        /// </summary>
+        /// <param name="sessionID">The session id.</param>
+        public void Logoff(int sessionID)
+        {
+            try
+            {
+                // The session ID is not checked here, so an unknown ID fails inside WindowsRdsMgmt
+                // and is reported as code 1351.
+                WindowsRdsMgmt.Instance.Logoff(sessionID);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+                throw new DatabaseException(1351, "Error logging off user session from server.");
+            }
+        }
+
+        /// <summary>
+        /// Disconnects the specified session id.
+        /// </summary>
+        /// <param name="sessionID">The session id.</param>
+        public void Disconnect(int sessionID)
+        {
+            try
+            {
+                // Disconnect goes through the same singleton as Logoff, and any failure is
+                // reported as code 1352.
+                WindowsRdsMgmt.Instance.Disconnect(sessionID);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+                throw new DatabaseException(1352, "Error disconnecting user session from server.");
+            }
+        }
+    }
+}
