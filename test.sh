@@ -3,7 +3,7 @@
 # Prints "N passed, N failed" last; exits non-zero when the build or a test fails.
 set -eu
 cd "$(dirname "$0")"
-dotnet build Zalviria.RDP.sln -nologo -v q
+dotnet build tests/Zalviria.RDP.Tests/Zalviria.RDP.Tests.csproj -nologo -v q
 export MONO_IOMAP=all
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/nunit.consolerunner/3.16.3/tools/nunit3-console.exe)
 result=bin/TestResult.xml

@@ -1,0 +1,31 @@
+// Stand-in for the maker's Zalviria.Win.Core library: registry, file and serialization helpers.
+using System;
+using System.IO;
+using Microsoft.Win32;
+
+namespace Zalviria.Win.Core.Utilities
+{
+    public static partial class WinUtility
+    {
+        public static string ReadRegistry(RegistryKey root, string path, string name)
+        {
+            using (var key = root.OpenSubKey(path))
+            {
+                return key == null ? null : key.GetValue(name) as string;
+            }
+        }
+
+        public static void WriteRegistry(RegistryKey root, string path, string name, object value, RegistryValueKind kind)
+        {
+            using (var key = root.CreateSubKey(path))
+            {
+                key.SetValue(name, value, kind);
+            }
+        }
+
+        public static T ParseEnum<T>(string value)
+        {
+            return (T)Enum.Parse(typeof(T), value, true);
+        }
+    }
+}
