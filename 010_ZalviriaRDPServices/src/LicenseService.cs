@@ -4,6 +4,7 @@ using Zalviria.RDP.Security;
 using Zalviria.RDP.Common.Communication;
 using Zalviria.RDP.License;
 using Zalviria.Win.Core.Utilities;
+using Zalviria.Win.Core.Exceptions;
 using Zalviria.Logging;
 
 namespace Zalviria.RDP.Services
@@ -110,14 +111,14 @@ namespace Zalviria.RDP.Services
                 WebCommunicator webCommunicator = null;
                 try
                 {
-                    webCommunicator = new WebCommunicator("http://license-primary.example");
+                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerPrimary"] ?? "http://localhost:8731");
                     xmlDocument = webCommunicator.Activate(s);
                 }
                 catch (System.Net.WebException ex)
                 {
                     Logging.LogHelper.WriteLog(ex);
 
-                    webCommunicator = new WebCommunicator("http://license-fallback.example");
+                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerFallback"] ?? "http://localhost:8731");
                     xmlDocument = webCommunicator.Activate(s);
                 }
 
