@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
-using Zalviria.RDP.Services.Common.ComponentModel;
 using Zalviria.RDP.Services.Common.Caching;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;

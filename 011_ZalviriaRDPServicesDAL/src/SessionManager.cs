@@ -72,13 +72,13 @@ namespace Zalviria.RDP.Services.DAL
                 if (sessions == null || sessions.Count <= 0) return sessionList;
 
                 IEnumerable<WindowsRdsMgmt.RemoteSession> data = null;
-                // SessionState.Active selects Active connections and InActive selects Disconnected
+                // SessionState.Active selects Active connections and Disconnected selects Disconnected
                 // ones; any other SessionState value applies no filter and returns all sessions.
                 if (state == SessionState.Active)
                 {
                     data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Active);
                 }
-                else if (state == SessionState.InActive)
+                else if (state == SessionState.Disconnected)
                 {
                     data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Disconnected);
                 }

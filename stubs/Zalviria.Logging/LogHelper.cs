@@ -4,6 +4,8 @@ using System.IO;
 
 namespace Zalviria.Logging
 {
+    public enum LogType { INFO, WARNING, ERROR }
+
     public static class LogHelper
     {
         private static readonly object sync = new object();
@@ -24,6 +26,11 @@ namespace Zalviria.Logging
                 }
             }
             catch { }
+        }
+
+        public static void WriteLog(string message, LogType type)
+        {
+            WriteLog(type + " " + message);
         }
 
         public static void WriteLog(this Exception ex)

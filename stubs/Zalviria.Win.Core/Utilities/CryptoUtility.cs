@@ -58,6 +58,16 @@ namespace Zalviria.Win.Core.Utilities
             catch (Exception ex) { throw new DecryptionException(103, ex.Message); }
         }
 
+        public static string Encrypt(string text, string passPhrase, string salt, string hashAlgorithm, int iterations, string initVector, int keySize)
+        {
+            return Encrypt(text, string.Join("|", passPhrase, salt, hashAlgorithm, iterations, initVector, keySize));
+        }
+
+        public static string Decrypt(string text, string passPhrase, string salt, string hashAlgorithm, int iterations, string initVector, int keySize)
+        {
+            return Decrypt(text, string.Join("|", passPhrase, salt, hashAlgorithm, iterations, initVector, keySize));
+        }
+
         private static Aes Create(string key)
         {
             var aes = Aes.Create();

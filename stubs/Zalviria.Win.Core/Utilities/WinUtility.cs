@@ -27,5 +27,14 @@ namespace Zalviria.Win.Core.Utilities
         {
             return (T)Enum.Parse(typeof(T), value, true);
         }
+
+        /// <summary>
+        /// The name of the user's profile folder; this stand-in's accounts have profile folders
+        /// named as the user.
+        /// </summary>
+        public static string GetUserProfileFolderName(string domainOrServerName, string username)
+        {
+            return username;
+        }
     }
 }
