@@ -167,8 +167,8 @@ namespace Zalviria.RDP.Server.APP.Forms
             cmbVersion.Items.Add(base.ProductVersion);
             cmbVersion.SelectedIndex = 0;
 
-            if (!string.IsNullOrWhiteSpace(ApplicationManager.CustomerCode))
-                txtCustomerCode.Text = ApplicationManager.CustomerCode.ToUpper();
+            if (!string.IsNullOrWhiteSpace(Zalviria.RDP.Server.BAL.ApplicationManager.CustomerCode))
+                txtCustomerCode.Text = Zalviria.RDP.Server.BAL.ApplicationManager.CustomerCode.ToUpper();
 
             Zalviria.RDP.Server.BAL.ApplicationLicense entity = new Zalviria.RDP.Server.BAL.ApplicationLicense();
 

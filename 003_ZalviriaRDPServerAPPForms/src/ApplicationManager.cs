@@ -12,6 +12,7 @@ using Zalviria.Win.Core.Utilities;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Common.Enumerations;
 using Zalviria.RDP.Server.BAL;
+using Zalviria.RDP.Services.BAL;
 using Zalviria.RDP.Server.APP.Properties;
 using Zalviria.RDP.Server.Common.Caching;
 using Zalviria.Win.Core.Controls.Forms;
@@ -2523,7 +2524,8 @@ namespace Zalviria.RDP.Server.APP.Forms
                     IList<ERemoteUserSettings> settings = this.GetData();
                     using (RemoteUserSettings bal = new RemoteUserSettings())
                     {
-                        bal.Save(settings);
+                        foreach (ERemoteUserSettings setting in settings)
+                            bal.Save(setting);
                     }
 
                     //show success message
@@ -2577,7 +2579,8 @@ namespace Zalviria.RDP.Server.APP.Forms
                     IList<ERemoteUserSettings> settings = this.GetData();
                     using (RemoteUserSettings bal = new RemoteUserSettings())
                     {
-                        bal.Delete(settings);
+                        foreach (ERemoteUserSettings setting in settings)
+                            bal.Delete(setting.Name);
                     }
 
                     //unselect all selected apps

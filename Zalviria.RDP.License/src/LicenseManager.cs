@@ -121,6 +121,14 @@ namespace Zalviria.RDP.License
         }
 
         /// <summary>
+        /// The customer the valid licence was issued to, else empty.
+        /// </summary>
+        public string CustomerCode
+        {
+            get { return Validate(false).Key ? license.GetAttribute("CustomerCode") : string.Empty; }
+        }
+
+        /// <summary>
         /// The licence count of the valid licence, else one.
         /// </summary>
         public int NoOfLicenses

@@ -20,6 +20,7 @@ namespace Zalviria.RDP.Common.Enumerations
     public enum TaskbarPosition : byte
     {
         [EnumMember] Bottom,
-        [EnumMember] Right
+        [EnumMember] Right,
+        [EnumMember] Left
     }
 }

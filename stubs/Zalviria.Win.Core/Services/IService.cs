@@ -1,7 +1,14 @@
 // Stand-in for the maker's Zalviria.Win.Core library: service marker and monitor contracts.
+using System.ServiceModel;
+
 namespace Zalviria.Win.Core.Services
 {
-    public interface IService { }
+    [ServiceContract]
+    public interface IService
+    {
+        [OperationContract]
+        bool Ping();
+    }
 
     public interface IServiceMonitor
     {

@@ -1,0 +1,84 @@
+// Stand-in for the maker's Zalviria.Win.Core library: Windows service control. There is no Windows
+// service manager here, so a "service" is the process of the project's services host, which
+// registers each service it runs in a file <temp>/ZalviriaRDP/<name>.pid holding its process id,
+// program and arguments. A service never registered is not installed.
+using System;
+using System.Diagnostics;
+using System.IO;
+using Zalviria.Win.Core.Exceptions;
+
+namespace Zalviria.Win.Core.Utilities
+{
+    public static partial class WinUtility
+    {
+        private static string ServiceFile(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), "ZalviriaRDP", name + ".pid");
+        }
+
+        /// <summary>Called by the hosting process for each service it runs.</summary>
+        public static void RegisterServiceProcess(string name)
+        {
+            Process current = Process.GetCurrentProcess();
+            string[] args = Environment.GetCommandLineArgs();
+            string program = current.MainModule.FileName;
+            string arguments = "\"" + string.Join("\" \"", args) + "\"";
+            if (Path.GetFileName(program).StartsWith("mono", StringComparison.OrdinalIgnoreCase) == false)
+                arguments = args.Length > 1 ? "\"" + string.Join("\" \"", args, 1, args.Length - 1) + "\"" : "";
+            Directory.CreateDirectory(Path.GetDirectoryName(ServiceFile(name)));
+            File.WriteAllLines(ServiceFile(name), new[] { current.Id.ToString(), program, arguments });
+        }
+
+        private static Process ServiceProcess(string name, out string[] lines)
+        {
+            if (!File.Exists(ServiceFile(name)))
+                throw new BusinessException(300, string.Format("Service \"{0}\" is not installed.", name));
+            lines = File.ReadAllLines(ServiceFile(name));
+            try
+            {
+                Process process = Process.GetProcessById(int.Parse(lines[0]));
+                return process.HasExited ? null : process;
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        public static string ServiceStatus(string name)
+        {
+            string[] lines;
+            return ServiceProcess(name, out lines) != null ? "Started" : "Stopped";
+        }
+
+        public static void StartService(string name, int timeoutSeconds)
+        {
+            string[] lines;
+            if (ServiceProcess(name, out lines) != null) return;
+            Process.Start(new ProcessStartInfo(lines[1], lines[2]) { UseShellExecute = false });
+            DateTime until = DateTime.Now.AddSeconds(timeoutSeconds);
+            while (ServiceProcess(name, out lines) == null)
+            {
+                if (DateTime.Now > until)
+                    throw new BusinessException(301, string.Format("Service \"{0}\" did not start in time.", name));
+                System.Threading.Thread.Sleep(200);
+            }
+        }
+
+        public static void StopService(string name, int timeoutSeconds)
+        {
+            string[] lines;
+            Process process = ServiceProcess(name, out lines);
+            if (process == null) return;
+            process.Kill();
+            if (!process.WaitForExit(timeoutSeconds * 1000))
+                throw new BusinessException(302, string.Format("Service \"{0}\" did not stop in time.", name));
+        }
+
+        public static void RestartService(string name, int timeoutSeconds)
+        {
+            StopService(name, timeoutSeconds);
+            StartService(name, timeoutSeconds);
+        }
+    }
+}
