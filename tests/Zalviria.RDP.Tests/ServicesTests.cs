@@ -1,7 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
+using System.Linq;
+using Microsoft.Win32;
 using NUnit.Framework;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Common.Services;
@@ -20,12 +21,18 @@ namespace Zalviria.RDP.Tests
     {
         private const string Url = "http://localhost:52013/Zalviria/RDP/DataService";
         private Process host;
+        private object oldDatabasePath;
 
         [OneTimeSetUp]
         public void StartHost()
         {
             string store = Path.Combine(Path.GetTempPath(), "ZalviriaRDP", "tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("ZALVIRIA_WINSTUB_DIR", store);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Zalviria\RDP"))
+            {
+                oldDatabasePath = key.GetValue("DatabasePath");
+                key.SetValue("DatabasePath", Path.Combine(store, "data"));
+            }
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Services.Host", "Zalviria.RDP.Services.Host.exe") + "\"")
             {
                 UseShellExecute = false,
@@ -41,6 +48,11 @@ namespace Zalviria.RDP.Tests
         {
             host.Kill();
             host.WaitForExit();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Zalviria\RDP"))
+            {
+                if (oldDatabasePath == null) key.DeleteValue("DatabasePath", false);
+                else key.SetValue("DatabasePath", oldDatabasePath);
+            }
         }
 
         private static void Call(Action<IDataService> action)
@@ -59,6 +71,16 @@ namespace Zalviria.RDP.Tests
                 Assert.Catch<BaseException>(() => desktop.ChangePassword("carol", "Start#Pass1", "Other#Pass33"));
                 desktop.ChangePassword("carol", "Next#Pass22", "Other#Pass33");
             }
+        }
+    
+        [Test]
+        public void RemoteAppsAreKeptInTheDataFolder()
+        {
+            Call(s => s.RemoteApp_Add(new ERemoteApp { Name = "Notes", Display = "Notes", Application = "/usr/bin/notes", Status = true, Instance = 1 }));
+            Call(s => Assert.That(s.RemoteApp_List(true).Select(a => a.Name), Does.Contain("Notes")));
+            Call(s => Assert.That(s.RemoteApp_Get("Notes").Application, Is.EqualTo("/usr/bin/notes")));
+            Call(s => s.RemoteApp_Delete("Notes"));
+            Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
         }
     }
 }
