@@ -1,7 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
 using Zalviria.RDP.Common.Entities;
@@ -16,7 +20,7 @@ namespace Zalviria.RDP.Tests
     /// Runs the services host as the README starts it, with its own account store, and drives it
     /// over the network the way the programs do.
     /// </summary>
-    [TestFixture]
+    [TestFixture, Apartment(ApartmentState.STA)]
     public class ServicesTests
     {
         private const string Url = "http://localhost:52013/Zalviria/RDP/DataService";
@@ -81,6 +85,61 @@ namespace Zalviria.RDP.Tests
             Call(s => Assert.That(s.RemoteApp_Get("Notes").Application, Is.EqualTo("/usr/bin/notes")));
             Call(s => s.RemoteApp_Delete("Notes"));
             Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
+        }
+    
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs an action on the window and closes every message box it opens, returning their count.
+        /// </summary>
+        private static int Closing(Form form, Action action)
+        {
+            int shown = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        shown++;
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+                Application.DoEvents();
+            }
+            return shown;
+        }
+
+        [Test]
+        public void ServerManagerSavesAUsersAllowedApps()
+        {
+            Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "dave", Display = "Dave", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = true }));
+            Call(s => s.RemoteApp_Add(new ERemoteApp { Name = "Lister", Display = "Lister", Application = "/bin/ls", Status = true, Instance = 1 }));
+
+            // The window reads its guide beside the program that runs it, here the test runner.
+            string guide = Path.Combine(Application.StartupPath, "Sys", "ConfigurationGuide.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(guide));
+            File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Server.APP", "Sys", "ConfigurationGuide.xml"), guide, true);
+            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationManager, Zalviria.RDP.Server.APP"), true);
+            Closing(form, form.Show);
+            Assert.That(Field<ToolStripStatusLabel>(form, "sslblLicenseInfo").Text, Is.EqualTo("Not licensed"));
+
+            Field<TabControl>(form, "tcApplicationManager").SelectedIndex = 2;
+            TreeView users = Field<TreeView>(form, "trvUsers");
+            users.SelectedNode = users.Nodes.Find("dave", true).Single();
+            // Return on the node loads its settings, as a click does.
+            form.GetType().GetMethod("trvUsers_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { users, new KeyEventArgs(Keys.Return) });
+            TreeView apps = Field<TreeView>(form, "trvApps");
+            apps.Nodes.Find("Lister", true).Single().Checked = true;
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
+
+            Call(s => Assert.That(s.RemoteUserSettings_Load("dave").Applications.Select(a => a.Name), Does.Contain("Lister")));
+            Closing(form, form.Close);
         }
     }
 }
