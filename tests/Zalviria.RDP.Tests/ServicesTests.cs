@@ -102,7 +102,7 @@ namespace Zalviria.RDP.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
                     {
                         shown++;
                         f.Close();
@@ -139,7 +139,41 @@ namespace Zalviria.RDP.Tests
             Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
 
             Call(s => Assert.That(s.RemoteUserSettings_Load("dave").Applications.Select(a => a.Name), Does.Contain("Lister")));
-            Closing(form, form.Close);
+            // Closing the main window ends the application, so the test only hides it.
+            form.Hide();
+        }
+    
+        [Test]
+        public void TrialActivationRefusedByTheLicenseServerIsShownAndLeavesNoLicense()
+        {
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.LicenseServer", "Zalviria.RDP.LicenseServer.exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            using (Process server = Process.Start(start))
+            {
+                server.StandardOutput.ReadLine();
+                try
+                {
+                    string log = Path.Combine(Path.GetTempPath(), "ZalviriaRDP", "log.txt");
+                    long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
+
+                    var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationLicense, Zalviria.RDP.Server.APP"), true);
+                    Closing(form, form.Show);
+                    Field<ComboBox>(form, "cmbActivationType").SelectedIndex = 1;
+                    Assert.That(Closing(form, Field<Button>(form, "btnGo").PerformClick), Is.EqualTo(1));
+                    Closing(form, form.Close);
+
+                    Assert.That(File.ReadAllText(log).Substring((int)logged), Does.Contain("does not issue licenses"));
+                    Assert.That(Zalviria.RDP.License.LicenseManager.Instance.Validate(true).Key, Is.False);
+                }
+                finally
+                {
+                    server.Kill();
+                }
+            }
         }
     }
 }
