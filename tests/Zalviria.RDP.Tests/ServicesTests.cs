@@ -175,5 +175,17 @@ namespace Zalviria.RDP.Tests
                 }
             }
         }
+    
+        [Test]
+        public void ServiceManagerShowsTheRunningDataServiceUp()
+        {
+            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ServiceManager, Zalviria.RDP.Server.APP"), true);
+            Closing(form, form.Show);
+            ListView services = Field<ListView>(form, "lvServices");
+            services.Items["ZalviriaRDPDataService"].Checked = true;
+            Closing(form, Field<Button>(form, "btnDiagnose").PerformClick);
+            Assert.That(services.Items["ZalviriaRDPDataService"].SubItems[2].Text, Is.EqualTo("Up"));
+            Closing(form, form.Close);
+        }
     }
 }
