@@ -187,5 +187,18 @@ namespace Zalviria.RDP.Tests
             Assert.That(services.Items["ZalviriaRDPDataService"].SubItems[2].Text, Is.EqualTo("Up"));
             Closing(form, form.Close);
         }
+    
+        [Test]
+        public void OptionsSavedFromTheDialogAreLoadedAgain()
+        {
+            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationOptions, Zalviria.RDP.Server.APP"), true);
+            Closing(form, form.Show);
+            Field<TextBox>(form, "txtDirectoryInstances").Text = "4";
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
+            Closing(form, form.Close);
+
+            using (var options = new Zalviria.RDP.Server.BAL.ApplicationOptions())
+                Assert.That(options.Load().DirectoryInstances, Is.EqualTo(4));
+        }
     }
 }

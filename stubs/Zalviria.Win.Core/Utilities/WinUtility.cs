@@ -19,7 +19,8 @@ namespace Zalviria.Win.Core.Utilities
         {
             using (var key = root.CreateSubKey(path))
             {
-                key.SetValue(name, value, kind);
+                // Windows stores a String value as the text of any object; Mono keeps the object.
+                key.SetValue(name, kind == RegistryValueKind.String ? Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) : value, kind);
             }
         }
 
