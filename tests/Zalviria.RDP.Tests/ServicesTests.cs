@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Common.Enumerations;
 using Zalviria.RDP.Common.Services;
 using Zalviria.RDP.Desktop.BAL;
 using Zalviria.Win.Core.Exceptions;
@@ -93,7 +94,7 @@ namespace Zalviria.RDP.Tests
         }
 
         /// <summary>
-        /// Runs an action on the window and closes every message box it opens, returning their count.
+        /// Runs an action on the window and answers every message box it opens, returning their count.
         /// </summary>
         private static int Closing(Form form, Action action)
         {
@@ -105,7 +106,9 @@ namespace Zalviria.RDP.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
                     {
                         shown++;
-                        f.Close();
+                        // Questions are answered Yes; other boxes are closed.
+                        Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                        if (yes != null) yes.PerformClick(); else f.Close();
                     }
                 };
                 timer.Start();
@@ -199,6 +202,23 @@ namespace Zalviria.RDP.Tests
 
             using (var options = new Zalviria.RDP.Server.BAL.ApplicationOptions())
                 Assert.That(options.Load().DirectoryInstances, Is.EqualTo(4));
+        }
+    
+        [Test]
+        public void SessionManagerLogsOffTheSelectedSession()
+        {
+            Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "ivan", Display = "Ivan", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = true }));
+            new Zalviria.RDP.Cassia.TerminalServicesManager().Logon("ivan", "Start#Pass1", "client-ivan", System.Net.IPAddress.Loopback);
+
+            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.SessionManager, Zalviria.RDP.Server.APP"), true);
+            Closing(form, form.Show);
+            ListView sessions = Field<ListView>(form, "lvSessions");
+            sessions.Items.Cast<ListViewItem>().Single(i => i.Text == "ivan").Selected = true;
+            Closing(form, Field<Button>(form, "btnLogoff").PerformClick);
+
+            Assert.That(sessions.Items.Cast<ListViewItem>().Select(i => i.Text), Does.Not.Contain("ivan"));
+            Call(s => Assert.That(s.RemoteSession_List(SessionState.All).Select(x => x.Username), Does.Not.Contain("ivan")));
+            Closing(form, form.Close);
         }
     }
 }
