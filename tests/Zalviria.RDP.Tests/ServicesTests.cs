@@ -220,5 +220,20 @@ namespace Zalviria.RDP.Tests
             Call(s => Assert.That(s.RemoteSession_List(SessionState.All).Select(x => x.Username), Does.Not.Contain("ivan")));
             Closing(form, form.Close);
         }
+    
+        [Test]
+        public void AppAddedInItsDetailsDialogIsSaved()
+        {
+            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.RemoteAppDetails, Zalviria.RDP.Server.APP"), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { null }, null);
+            Closing(form, form.Show);
+            Field<TextBox>(form, "txtName").Text = "Viewer";
+            Field<TextBox>(form, "txtDisplay").Text = "Viewer";
+            Field<TextBox>(form, "txtApplication").Text = "/bin/cat";
+            Field<CheckBox>(form, "chkStatus").Checked = true;
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(0));
+
+            Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            Call(s => Assert.That(s.RemoteApp_Get("Viewer").Application, Is.EqualTo("/bin/cat")));
+        }
     }
 }
