@@ -71,8 +71,14 @@ namespace Zalviria.Win.Core.Utilities
             Process process = ServiceProcess(name, out lines);
             if (process == null) return;
             process.Kill();
-            if (!process.WaitForExit(timeoutSeconds * 1000))
-                throw new BusinessException(302, string.Format("Service \"{0}\" did not stop in time.", name));
+            // Mono cannot wait for a process it did not start, so the process table is polled.
+            DateTime until = DateTime.Now.AddSeconds(timeoutSeconds);
+            while (ServiceProcess(name, out lines) != null)
+            {
+                if (DateTime.Now > until)
+                    throw new BusinessException(302, string.Format("Service \"{0}\" did not stop in time.", name));
+                System.Threading.Thread.Sleep(200);
+            }
         }
 
         public static void RestartService(string name, int timeoutSeconds)
