@@ -26,16 +26,17 @@ namespace Zalviria.RDP.Tests
     {
         private const string Url = "http://localhost:52013/Zalviria/RDP/DataService";
         private Process host;
-        private object oldDatabasePath;
+        private Dictionary<string, object> oldSettings;
 
         [OneTimeSetUp]
         public void StartHost()
         {
             string store = Path.Combine(Path.GetTempPath(), "ZalviriaRDP", "tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("ZALVIRIA_WINSTUB_DIR", store);
+            // The machine's settings are kept and given back when the tests end.
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Zalviria\RDP"))
             {
-                oldDatabasePath = key.GetValue("DatabasePath");
+                oldSettings = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
                 key.SetValue("DatabasePath", Path.Combine(store, "data"));
             }
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Services.Host", "Zalviria.RDP.Services.Host.exe") + "\"")
@@ -55,8 +56,8 @@ namespace Zalviria.RDP.Tests
             host.WaitForExit();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Zalviria\RDP"))
             {
-                if (oldDatabasePath == null) key.DeleteValue("DatabasePath", false);
-                else key.SetValue("DatabasePath", oldDatabasePath);
+                foreach (string name in key.GetValueNames()) key.DeleteValue(name);
+                foreach (var setting in oldSettings) key.SetValue(setting.Key, setting.Value);
             }
         }
 
