@@ -22,9 +22,9 @@ namespace Zalviria.Win.Core.Utilities
             Process current = Process.GetCurrentProcess();
             string[] args = Environment.GetCommandLineArgs();
             string program = current.MainModule.FileName;
-            string arguments = "\"" + string.Join("\" \"", args) + "\"";
-            if (Path.GetFileName(program).StartsWith("mono", StringComparison.OrdinalIgnoreCase) == false)
-                arguments = args.Length > 1 ? "\"" + string.Join("\" \"", args, 1, args.Length - 1) + "\"" : "";
+            // Under mono the program is the runtime, and the first argument is the host's own file.
+            int first = Path.GetFileName(program).StartsWith("mono", StringComparison.OrdinalIgnoreCase) ? 0 : 1;
+            string arguments = args.Length > first ? "\"" + string.Join("\" \"", args, first, args.Length - first) + "\"" : "";
             Directory.CreateDirectory(Path.GetDirectoryName(ServiceFile(name)));
             File.WriteAllLines(ServiceFile(name), new[] { current.Id.ToString(), program, arguments });
         }
@@ -56,13 +56,7 @@ namespace Zalviria.Win.Core.Utilities
             string[] lines;
             if (ServiceProcess(name, out lines) != null) return;
             Process.Start(new ProcessStartInfo(lines[1], lines[2]) { UseShellExecute = false });
-            DateTime until = DateTime.Now.AddSeconds(timeoutSeconds);
-            while (ServiceProcess(name, out lines) == null)
-            {
-                if (DateTime.Now > until)
-                    throw new BusinessException(301, string.Format("Service \"{0}\" did not start in time.", name));
-                System.Threading.Thread.Sleep(200);
-            }
+            WaitFor(name, true, timeoutSeconds, 301, "start");
         }
 
         public static void StopService(string name, int timeoutSeconds)
@@ -71,12 +65,20 @@ namespace Zalviria.Win.Core.Utilities
             Process process = ServiceProcess(name, out lines);
             if (process == null) return;
             process.Kill();
-            // Mono cannot wait for a process it did not start, so the process table is polled.
+            WaitFor(name, false, timeoutSeconds, 302, "stop");
+        }
+
+        /// <summary>
+        /// Polls the process table, since Mono cannot wait for a process it did not start.
+        /// </summary>
+        private static void WaitFor(string name, bool started, int timeoutSeconds, int code, string verb)
+        {
+            string[] lines;
             DateTime until = DateTime.Now.AddSeconds(timeoutSeconds);
-            while (ServiceProcess(name, out lines) != null)
+            while ((ServiceProcess(name, out lines) != null) != started)
             {
                 if (DateTime.Now > until)
-                    throw new BusinessException(302, string.Format("Service \"{0}\" did not stop in time.", name));
+                    throw new BusinessException(code, string.Format("Service \"{0}\" did not {1} in time.", name, verb));
                 System.Threading.Thread.Sleep(200);
             }
         }
