@@ -39,14 +39,7 @@ namespace Zalviria.RDP.Tests
                 oldSettings = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
                 key.SetValue("DatabasePath", Path.Combine(store, "data"));
             }
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Services.Host", "Zalviria.RDP.Services.Host.exe") + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            };
-            host = Process.Start(start);
-            host.StandardOutput.ReadLine();
+            host = Run("Zalviria.RDP.Services.Host");
         }
 
         [OneTimeTearDown]
@@ -89,6 +82,31 @@ namespace Zalviria.RDP.Tests
             Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
         }
     
+        /// <summary>
+        /// Starts a program of the build as the README does and waits for its first line.
+        /// </summary>
+        private static Process Run(string name)
+        {
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", name, name + ".exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            Process process = Process.Start(start);
+            process.StandardOutput.ReadLine();
+            return process;
+        }
+
+        /// <summary>
+        /// Creates one of the server manager's windows, as its menus do.
+        /// </summary>
+        private static Form Open(string name, params object[] args)
+        {
+            Type type = Type.GetType("Zalviria.RDP.Server.APP.Forms." + name + ", Zalviria.RDP.Server.APP");
+            return (Form)Activator.CreateInstance(type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, args, null);
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -129,7 +147,7 @@ namespace Zalviria.RDP.Tests
             string guide = Path.Combine(Application.StartupPath, "Sys", "ConfigurationGuide.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(guide));
             File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Server.APP", "Sys", "ConfigurationGuide.xml"), guide, true);
-            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationManager, Zalviria.RDP.Server.APP"), true);
+            var form = Open("ApplicationManager");
             Closing(form, form.Show);
             Assert.That(Field<ToolStripStatusLabel>(form, "sslblLicenseInfo").Text, Is.EqualTo("Not licensed"));
 
@@ -150,21 +168,14 @@ namespace Zalviria.RDP.Tests
         [Test]
         public void TrialActivationRefusedByTheLicenseServerIsShownAndLeavesNoLicense()
         {
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.LicenseServer", "Zalviria.RDP.LicenseServer.exe") + "\"")
+            using (Process server = Run("Zalviria.RDP.LicenseServer"))
             {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true
-            };
-            using (Process server = Process.Start(start))
-            {
-                server.StandardOutput.ReadLine();
                 try
                 {
                     string log = Path.Combine(Path.GetTempPath(), "ZalviriaRDP", "log.txt");
                     long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
 
-                    var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationLicense, Zalviria.RDP.Server.APP"), true);
+                    var form = Open("ApplicationLicense");
                     Closing(form, form.Show);
                     Field<ComboBox>(form, "cmbActivationType").SelectedIndex = 1;
                     Assert.That(Closing(form, Field<Button>(form, "btnGo").PerformClick), Is.EqualTo(1));
@@ -183,7 +194,7 @@ namespace Zalviria.RDP.Tests
         [Test]
         public void ServiceManagerShowsTheRunningDataServiceUp()
         {
-            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ServiceManager, Zalviria.RDP.Server.APP"), true);
+            var form = Open("ServiceManager");
             Closing(form, form.Show);
             ListView services = Field<ListView>(form, "lvServices");
             services.Items["ZalviriaRDPDataService"].Checked = true;
@@ -195,7 +206,7 @@ namespace Zalviria.RDP.Tests
         [Test]
         public void OptionsSavedFromTheDialogAreLoadedAgain()
         {
-            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.ApplicationOptions, Zalviria.RDP.Server.APP"), true);
+            var form = Open("ApplicationOptions");
             Closing(form, form.Show);
             Field<TextBox>(form, "txtDirectoryInstances").Text = "4";
             Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
@@ -211,7 +222,7 @@ namespace Zalviria.RDP.Tests
             Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "ivan", Display = "Ivan", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = true }));
             new Zalviria.RDP.Cassia.TerminalServicesManager().Logon("ivan", "Start#Pass1", "client-ivan", System.Net.IPAddress.Loopback);
 
-            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.SessionManager, Zalviria.RDP.Server.APP"), true);
+            var form = Open("SessionManager");
             Closing(form, form.Show);
             ListView sessions = Field<ListView>(form, "lvSessions");
             sessions.Items.Cast<ListViewItem>().Single(i => i.Text == "ivan").Selected = true;
@@ -225,7 +236,7 @@ namespace Zalviria.RDP.Tests
         [Test]
         public void AppAddedInItsDetailsDialogIsSaved()
         {
-            var form = (Form)Activator.CreateInstance(Type.GetType("Zalviria.RDP.Server.APP.Forms.RemoteAppDetails, Zalviria.RDP.Server.APP"), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { null }, null);
+            var form = Open("RemoteAppDetails", new object[] { null });
             Closing(form, form.Show);
             Field<TextBox>(form, "txtName").Text = "Viewer";
             Field<TextBox>(form, "txtDisplay").Text = "Viewer";
