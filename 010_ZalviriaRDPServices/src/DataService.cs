@@ -1266,7 +1266,8 @@ namespace Zalviria.RDP.Services
 
         private String GetDownloadQueuePath(String downloadFilePath)
         {
-            String queuePath = downloadFilePath.Replace(Cache.Instance.DownloadFileFolder, Cache.Instance.DownloadQueueFolder);
+            // Path.GetDirectoryName may give the folder with '/' (Mono), so both sides are compared with one separator.
+            String queuePath = downloadFilePath.Replace('\\', Path.DirectorySeparatorChar).Replace(Cache.Instance.DownloadFileFolder.Replace('\\', Path.DirectorySeparatorChar), Cache.Instance.DownloadQueueFolder);
 
             if (!Directory.Exists(queuePath)) Directory.CreateDirectory(queuePath);
 

@@ -38,6 +38,7 @@ namespace Zalviria.RDP.Tests
             {
                 oldSettings = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
                 key.SetValue("DatabasePath", Path.Combine(store, "data"));
+                key.SetValue("MyDocumentsPath", Path.Combine(store, "{0}"));
             }
             host = Run("Zalviria.RDP.Services.Host");
         }
@@ -82,6 +83,18 @@ namespace Zalviria.RDP.Tests
             Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
         }
     
+        [Test]
+        public void FileInTheDownloadFolderIsHandedOverOnce()
+        {
+            ListFileResponse files = null;
+            Call(s => files = s.ListFiles(new ListFileRequest { Username = "erin" }));
+            string file = Path.Combine(files.DownloadFilePath, "report.txt");
+            File.WriteAllText(file, "report");
+
+            Call(s => Assert.That(new StreamReader(s.DownloadFile(new DownloadFileRequest { Username = "erin", File = file }).Data).ReadToEnd(), Is.EqualTo("report")));
+            Assert.That(File.Exists(file), Is.False);
+        }
+
         /// <summary>
         /// Starts a program of the build as the README does and waits for its first line.
         /// </summary>
