@@ -523,6 +523,13 @@ namespace Zalviria.RDP.Security
                         LogHelper.WriteLog(ex0);
                         throw new Win32Exception(51, "Error occured while creating user profile.");
                     }
+                    // The profile is created by logging on, which a disabled account cannot do,
+                    // so the account is disabled last.
+                    if (!enabled)
+                    {
+                        usr.Properties["userFlags"].Add((int)usr.Properties["userFlags"].Value | (int)AccountOptions.UF_ACCOUNT_DISABLE);
+                        usr.CommitChanges();
+                    }
                 }
             }
             catch (SecurityException sex)

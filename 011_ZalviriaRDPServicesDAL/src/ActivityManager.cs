@@ -132,7 +132,7 @@ namespace Zalviria.RDP.Services.DAL
                 // aborts the whole listing with DatabaseException 1302, and no partial list is
                 // returned.
                 DirectoryInfo di = new DirectoryInfo(Cache.Instance.UserInfoDirectory);
-                var dirs = di.GetDirectories();
+                var dirs = di.Exists ? di.GetDirectories() : new DirectoryInfo[0];
                 foreach (var d in dirs)
                 {
                     // Records are concatenated in directory order, with no sorting across users.

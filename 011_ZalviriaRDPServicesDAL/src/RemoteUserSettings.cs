@@ -51,7 +51,7 @@ namespace Zalviria.RDP.Services.DAL {
                 IList<string> t = new List<string>();
 
                 DirectoryInfo rootDir = new DirectoryInfo(Cache.Instance.UserInfoDirectory);
-                DirectoryInfo[] dirs = rootDir.GetDirectories();
+                DirectoryInfo[] dirs = rootDir.Exists ? rootDir.GetDirectories() : new DirectoryInfo[0];
 
                 foreach (DirectoryInfo dir in dirs) {
                     if (File.Exists(string.Format(Cache.Instance.UserInfoFile, dir.Name))) {

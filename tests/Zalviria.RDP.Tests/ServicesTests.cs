@@ -71,6 +71,10 @@ namespace Zalviria.RDP.Tests
                 Assert.Catch<BaseException>(() => desktop.ChangePassword("carol", "Start#Pass1", "Other#Pass33"));
                 desktop.ChangePassword("carol", "Next#Pass22", "Other#Pass33");
             }
+
+            // A user added disabled is refused before its settings are looked at.
+            Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "carl", Display = "Carl", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = false }));
+            Call(s => Assert.That(s.ConnectSafe(new ConnectSafeRequest { Username = "carl" }).Message, Does.StartWith("User has been disabled")));
         }
     
         [Test]
@@ -79,6 +83,12 @@ namespace Zalviria.RDP.Tests
             Call(s => s.RemoteApp_Add(new ERemoteApp { Name = "Notes", Display = "Notes", Application = "/usr/bin/notes", Status = true, Instance = 1 }));
             Call(s => Assert.That(s.RemoteApp_List(true).Select(a => a.Name), Does.Contain("Notes")));
             Call(s => Assert.That(s.RemoteApp_Get("Notes").Application, Is.EqualTo("/usr/bin/notes")));
+            // Before any user has settings, the data folder has no users' folder yet.
+            Call(s => Assert.That(s.RemoteActivity_List(), Is.Empty));
+            Call(s => s.RemoteApp_Edit(new ERemoteApp { Name = "Notes", Display = "Notepad", Application = "/usr/bin/notes", Status = true, Instance = 1 }));
+            Call(s => Assert.That(s.RemoteApp_Get("Notes").Display, Is.EqualTo("Notepad")));
+            Call(s => s.RemoteDir_Add(new ERemoteDir { Name = "Docs", Display = "Docs", Path = "/tmp", Status = true, Instance = 1 }));
+            Call(s => s.RemoteDir_Edit(new ERemoteDir { Name = "Docs", Display = "Documents", Path = "/tmp", Status = true, Instance = 1 }));
             Call(s => s.RemoteApp_Delete("Notes"));
             Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
         }
