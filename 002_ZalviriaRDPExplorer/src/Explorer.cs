@@ -661,7 +661,7 @@ namespace Zalviria.RDP.Explorer
 
                 lastItem.Remove(lastItem[lastItem.Count - 1]);
                 // Selects the folder just left, so the user sees where they came from.
-                ListViewItem item = lsvDetail.FindItemWithText(direction.Name);
+                ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == direction.Name);
                 if (item != null)
                 {
                     lsvDetail.Items[lsvDetail.Items.IndexOf(item)].Selected = true;
@@ -738,7 +738,7 @@ namespace Zalviria.RDP.Explorer
 
                     if (info2 != null)
                     {
-                        ListViewItem item = lsvDetail.FindItemWithText(info2.Name);
+                        ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == info2.Name);
 
                         if (item != null)
                         {
@@ -847,9 +847,9 @@ namespace Zalviria.RDP.Explorer
 
                 DirectoryInfo info = new DirectoryInfo(txtPath.Text);
 
+                lsvDetail.Items.Clear();
                 if (info.GetFileSystemInfos().Length == 0) return;
 
-                lsvDetail.Items.Clear();
                 AddFileFolder(info);
             }
             catch (Exception ex)
@@ -913,9 +913,9 @@ namespace Zalviria.RDP.Explorer
 
                 DirectoryInfo info = new DirectoryInfo(txtPath.Text);
 
+                lsvDetail.Items.Clear();
                 if (info.GetFileSystemInfos().Length == 0) return;
 
-                lsvDetail.Items.Clear();
                 AddFileFolder(info);
             }
             catch (Exception ex)

@@ -21,8 +21,11 @@ namespace Zalviria.RDP.Tests
         public void SetUp()
         {
             root = Path.Combine(Path.GetTempPath(), "ExplorerTests" + Path.GetRandomFileName());
+            // Siblings whose names begin with "Docs" are made before and after it.
+            Directory.CreateDirectory(Path.Combine(root, "Docs Archive"));
             Directory.CreateDirectory(Path.Combine(root, "Docs"));
             File.WriteAllText(Path.Combine(root, "Docs", "a.txt"), "a");
+            Directory.CreateDirectory(Path.Combine(root, "Docs Old"));
             File.WriteAllText(Path.Combine(root, "tool.exe"), "x");
         }
 
@@ -64,7 +67,7 @@ namespace Zalviria.RDP.Tests
         {
             var list = Find<ListView>(explorer, "lsvDetail");
             list.SelectedItems.Clear();
-            list.FindItemWithText(name).Selected = true;
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
             return CloseBoxes(explorer, () => list.ContextMenuStrip.Items["cmnuOpen"].PerformClick());
         }
 
@@ -82,13 +85,20 @@ namespace Zalviria.RDP.Tests
             using (var explorer = Show(root))
             {
                 var path = Find<TextBox>(explorer, "txtPath");
+                var list = Find<ListView>(explorer, "lsvDetail");
 
                 Open(explorer, "Docs");
                 Assert.That(path.Text, Is.EqualTo(root + "\\Docs"));
-                Assert.That(Find<ListView>(explorer, "lsvDetail").Items.Cast<ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "a.txt" }));
+                Assert.That(list.Items.Cast<ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "a.txt" }));
+                // Refresh shows the folder as it is now, also when it has become empty.
+                File.Delete(Path.Combine(root, "Docs", "a.txt"));
+                Find<Button>(explorer, "btnRefresh").PerformClick();
+                Assert.That(list.Items, Is.Empty);
 
                 Find<Button>(explorer, "btnBack").PerformClick();
                 Assert.That(path.Text, Is.EqualTo(root));
+                // The folder just left is selected, not a sibling whose name begins with its name.
+                Assert.That(list.SelectedItems.Cast<ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "Docs" }));
 
                 Find<Button>(explorer, "btnForword").PerformClick();
                 Assert.That(path.Text, Is.EqualTo(root + "\\Docs"));
