@@ -1822,7 +1822,12 @@ namespace Zalviria.RDP.Server.APP.Forms
         {
             try
             {
-
+                using (ApplicationManagerBAL bal = new ApplicationManagerBAL())
+                {
+                    this.ShowInformation(string.Format(Resources.LicenseTextDetails, sslblLicenseInfo.Text,
+                        ApplicationManagerBAL.PurchasedLicenseCount, ApplicationManagerBAL.CustomerCode,
+                        bal.CheckApplicationLicense(false).Value));
+                }
             }
             catch (BusinessException bex)
             {

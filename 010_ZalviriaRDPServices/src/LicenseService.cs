@@ -111,14 +111,14 @@ namespace Zalviria.RDP.Services
                 WebCommunicator webCommunicator = null;
                 try
                 {
-                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerPrimary"] ?? "http://localhost:8731");
+                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerPrimary"] ?? "http://license-primary.example");
                     xmlDocument = webCommunicator.Activate(s);
                 }
                 catch (System.Net.WebException ex)
                 {
                     Logging.LogHelper.WriteLog(ex);
 
-                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerFallback"] ?? "http://localhost:8731");
+                    webCommunicator = new WebCommunicator(System.Configuration.ConfigurationManager.AppSettings["LicenseServerFallback"] ?? "http://license-fallback.example");
                     xmlDocument = webCommunicator.Activate(s);
                 }
 

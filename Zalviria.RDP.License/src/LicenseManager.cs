@@ -12,7 +12,8 @@ namespace Zalviria.RDP.License
     /// <summary>
     /// Singleton over the licence of this machine: the encrypted licence file that LicenseService
     /// reads and that the licence server's answers replace. The file holds one element
-    /// &lt;License ProductCode MachineCode Edition NoOfLicenses [ExpiresOn="yyyy-MM-dd"] /&gt;.
+    /// &lt;License ProductCode MachineCode Edition NoOfLicenses [NoOfComplimentaryLicenses]
+    /// [CustomerCode] [ExpiresOn="yyyy-MM-dd"] /&gt;.
     /// Without a valid licence the install is unlicensed: edition None and one licence.
     /// </summary>
     public sealed class LicenseManager
@@ -26,6 +27,7 @@ namespace Zalviria.RDP.License
         public const int LICENSE_ACTIVATION_EXCEPTION_CODE = 10;
         public const string LICENSE_REFUSED_MSG = "The license server refused the request.";
         public const string LICENSE_NO_ANSWER_MSG = "The license server sent no license.";
+        public const string LICENSE_NOT_READABLE_MSG = "The license sent could not be read.";
         public const string LICENSE_NOT_FOUND_MSG = "Zalviria RDP is not licensed.\r\n\r\nPlease activate the product before you start using it.";
         public const string LICENSE_PRODUCT_MSG = "License file is not valid for this product.";
         public const string LICENSE_MACHINE_MSG = "License file is not valid for this machine.";
@@ -70,6 +72,28 @@ namespace Zalviria.RDP.License
         }
 
         /// <summary>
+        /// Decrypts an encrypted licence; anything that does not decrypt to a License element gives
+        /// no licence.
+        /// </summary>
+        private static XmlElement Read(string encrypted)
+        {
+            try
+            {
+                XmlDocument document = new XmlDocument();
+                document.LoadXml(CryptoUtility.Decrypt(encrypted, LIC_ENCRYPTION_KEY));
+                if (document.DocumentElement != null && document.DocumentElement.Name == "License")
+                {
+                    return document.DocumentElement;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Reads and decrypts the licence file; a missing, unreadable or undecryptable file leaves
         /// no licence.
         /// </summary>
@@ -80,12 +104,7 @@ namespace Zalviria.RDP.License
             {
                 if (File.Exists(LicenseFile))
                 {
-                    XmlDocument document = new XmlDocument();
-                    document.LoadXml(CryptoUtility.Decrypt(File.ReadAllText(LicenseFile), LIC_ENCRYPTION_KEY));
-                    if (document.DocumentElement != null && document.DocumentElement.Name == "License")
-                    {
-                        loaded = document.DocumentElement;
-                    }
+                    loaded = Read(File.ReadAllText(LicenseFile));
                 }
             }
             catch (Exception ex)
@@ -97,16 +116,18 @@ namespace Zalviria.RDP.License
 
         private Enumerations.Edition LicensedEdition
         {
-            get
+            get { return EditionOf(license); }
+        }
+
+        private static Enumerations.Edition EditionOf(XmlElement license)
+        {
+            Enumerations.Edition edition;
+            string value = license == null ? null : license.GetAttribute("Edition");
+            if (string.IsNullOrEmpty(value) || !Enum.TryParse(value, false, out edition) || !Enum.IsDefined(typeof(Enumerations.Edition), edition))
             {
-                Enumerations.Edition edition;
-                string value = license == null ? null : license.GetAttribute("Edition");
-                if (string.IsNullOrEmpty(value) || !Enum.TryParse(value, false, out edition) || !Enum.IsDefined(typeof(Enumerations.Edition), edition))
-                {
-                    return Enumerations.Edition.None;
-                }
-                return edition;
+                return Enumerations.Edition.None;
             }
+            return edition;
         }
         #endregion
 
@@ -145,6 +166,22 @@ namespace Zalviria.RDP.License
         }
 
         /// <summary>
+        /// The complimentary licence count of the valid licence, else none.
+        /// </summary>
+        public int NoOfComplimentaryLicenses
+        {
+            get
+            {
+                int count;
+                if (Validate(false).Key && int.TryParse(license.GetAttribute("NoOfComplimentaryLicenses"), NumberStyles.Integer, CultureInfo.InvariantCulture, out count) && count > 0)
+                {
+                    return count;
+                }
+                return 0;
+            }
+        }
+
+        /// <summary>
         /// Checks the licence for this product, this machine, a known edition and its expiry date.
         /// Pass true to read the licence file again first. The value is a note for a valid licence
         /// (its coming expiry, else empty) or the reason it is not valid.
@@ -157,33 +194,39 @@ namespace Zalviria.RDP.License
                 {
                     Load();
                 }
-                if (license == null)
-                    return new KeyValuePair<bool, string>(false, LICENSE_NOT_FOUND_MSG);
-                if (!PRODUCT_CODE.Equals(license.GetAttribute("ProductCode"), StringComparison.InvariantCultureIgnoreCase))
-                    return new KeyValuePair<bool, string>(false, LICENSE_PRODUCT_MSG);
-                if (!MachineInfo.Code.Equals(license.GetAttribute("MachineCode"), StringComparison.InvariantCultureIgnoreCase))
-                    return new KeyValuePair<bool, string>(false, LICENSE_MACHINE_MSG);
-                if (LicensedEdition == Enumerations.Edition.None)
-                    return new KeyValuePair<bool, string>(false, LICENSE_EDITION_MSG);
-
-                string expiresOn = license.GetAttribute("ExpiresOn");
-                if (!string.IsNullOrEmpty(expiresOn))
-                {
-                    DateTime expiry;
-                    if (!DateTime.TryParseExact(expiresOn, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out expiry) || expiry < DateTime.Today)
-                        return new KeyValuePair<bool, string>(false, string.Format(LICENSE_EXPIRED_MSG, expiresOn));
-                    if (expiry < DateTime.Today.AddDays(EXPIRY_WARNING_DAYS))
-                        return new KeyValuePair<bool, string>(true, string.Format(LICENSE_EXPIRES_MSG, expiresOn));
-                }
-                return new KeyValuePair<bool, string>(true, string.Empty);
+                return Check(license);
             }
+        }
+
+        private static KeyValuePair<bool, string> Check(XmlElement license)
+        {
+            if (license == null)
+                return new KeyValuePair<bool, string>(false, LICENSE_NOT_FOUND_MSG);
+            if (!PRODUCT_CODE.Equals(license.GetAttribute("ProductCode"), StringComparison.InvariantCultureIgnoreCase))
+                return new KeyValuePair<bool, string>(false, LICENSE_PRODUCT_MSG);
+            if (!MachineInfo.Code.Equals(license.GetAttribute("MachineCode"), StringComparison.InvariantCultureIgnoreCase))
+                return new KeyValuePair<bool, string>(false, LICENSE_MACHINE_MSG);
+            if (EditionOf(license) == Enumerations.Edition.None)
+                return new KeyValuePair<bool, string>(false, LICENSE_EDITION_MSG);
+
+            string expiresOn = license.GetAttribute("ExpiresOn");
+            if (!string.IsNullOrEmpty(expiresOn))
+            {
+                DateTime expiry;
+                if (!DateTime.TryParseExact(expiresOn, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out expiry) || expiry < DateTime.Today)
+                    return new KeyValuePair<bool, string>(false, string.Format(LICENSE_EXPIRED_MSG, expiresOn));
+                if (expiry < DateTime.Today.AddDays(EXPIRY_WARNING_DAYS))
+                    return new KeyValuePair<bool, string>(true, string.Format(LICENSE_EXPIRES_MSG, expiresOn));
+            }
+            return new KeyValuePair<bool, string>(true, string.Empty);
         }
 
         /// <summary>
         /// Takes the licence server's answer to an activation or synchronisation request:
         /// &lt;Activation Status="Activated|Refused" Message="..."&gt; holding, when activated, the
-        /// encrypted licence in a License element, which replaces the licence file. Anything else
-        /// throws LicenseException with the server's message.
+        /// encrypted licence in a License element, which replaces the licence file once it passes
+        /// Validate's checks. Anything else throws LicenseException with the server's message or
+        /// the reason the licence is not valid, and keeps the licence file as it was.
         /// </summary>
         public void Update(XmlDocument response)
         {
@@ -198,6 +241,12 @@ namespace Zalviria.RDP.License
             XmlNode issued = answer.SelectSingleNode("License");
             if (issued == null || string.IsNullOrWhiteSpace(issued.InnerText))
                 throw new LicenseException(LICENSE_ACTIVATION_EXCEPTION_CODE, LICENSE_NO_ANSWER_MSG);
+            XmlElement candidate = Read(issued.InnerText.Trim());
+            if (candidate == null)
+                throw new LicenseException(LICENSE_ACTIVATION_EXCEPTION_CODE, LICENSE_NOT_READABLE_MSG);
+            KeyValuePair<bool, string> check = Check(candidate);
+            if (!check.Key)
+                throw new LicenseException(LICENSE_ACTIVATION_EXCEPTION_CODE, check.Value);
 
             lock (sync)
             {

@@ -136,18 +136,18 @@ namespace Zalviria.RDP.Tests
         }
 
         /// <summary>
-        /// Runs an action on the window and answers every message box it opens, returning their count.
+        /// Runs an action on the window and answers every message box it opens, returning their texts.
         /// </summary>
-        private static int Closing(Form form, Action action)
+        private static List<string> Closing(Form form, Action action)
         {
-            int shown = 0;
+            var shown = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
                     {
-                        shown++;
+                        shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
                         // Questions are answered Yes; other boxes are closed.
                         Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
                         if (yes != null) yes.PerformClick(); else f.Close();
@@ -160,18 +160,27 @@ namespace Zalviria.RDP.Tests
             return shown;
         }
 
-        [Test]
-        public void ServerManagerSavesAUsersAllowedApps()
+        /// <summary>
+        /// Opens the server manager's main window.
+        /// </summary>
+        private static Form OpenManager()
         {
-            Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "dave", Display = "Dave", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = true }));
-            Call(s => s.RemoteApp_Add(new ERemoteApp { Name = "Lister", Display = "Lister", Application = "/bin/ls", Status = true, Instance = 1 }));
-
             // The window reads its guide beside the program that runs it, here the test runner.
             string guide = Path.Combine(Application.StartupPath, "Sys", "ConfigurationGuide.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(guide));
             File.Copy(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "Zalviria.RDP.Server.APP", "Sys", "ConfigurationGuide.xml"), guide, true);
             var form = Open("ApplicationManager");
             Closing(form, form.Show);
+            return form;
+        }
+
+        [Test]
+        public void ServerManagerSavesAUsersAllowedApps()
+        {
+            Call(s => s.RemoteUser_Add(new ERemoteUser { Name = "dave", Display = "Dave", Password = "Start#Pass1", Group = "Remote Desktop Users", Status = true }));
+            Call(s => s.RemoteApp_Add(new ERemoteApp { Name = "Lister", Display = "Lister", Application = "/bin/ls", Status = true, Instance = 1 }));
+
+            var form = OpenManager();
             Assert.That(Field<ToolStripStatusLabel>(form, "sslblLicenseInfo").Text, Is.EqualTo("Not licensed"));
 
             Field<TabControl>(form, "tcApplicationManager").SelectedIndex = 2;
@@ -181,7 +190,7 @@ namespace Zalviria.RDP.Tests
             form.GetType().GetMethod("trvUsers_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { users, new KeyEventArgs(Keys.Return) });
             TreeView apps = Field<TreeView>(form, "trvApps");
             apps.Nodes.Find("Lister", true).Single().Checked = true;
-            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Has.Count.EqualTo(1));
 
             Call(s => Assert.That(s.RemoteUserSettings_Load("dave").Applications.Select(a => a.Name), Does.Contain("Lister")));
             // Closing the main window ends the application, so the test only hides it.
@@ -201,11 +210,25 @@ namespace Zalviria.RDP.Tests
                     var form = Open("ApplicationLicense");
                     Closing(form, form.Show);
                     Field<ComboBox>(form, "cmbActivationType").SelectedIndex = 1;
-                    Assert.That(Closing(form, Field<Button>(form, "btnGo").PerformClick), Is.EqualTo(1));
+                    Assert.That(Closing(form, Field<Button>(form, "btnGo").PerformClick), Has.Count.EqualTo(1));
                     Closing(form, form.Close);
 
                     Assert.That(File.ReadAllText(log).Substring((int)logged), Does.Contain("does not issue licenses"));
                     Assert.That(Zalviria.RDP.License.LicenseManager.Instance.Validate(true).Key, Is.False);
+
+                    // An activation answer whose licence does not validate is refused with the reason.
+                    string answer = Path.Combine(Path.GetTempPath(), "ZalviriaRDP", "answer.xml");
+                    File.WriteAllText(answer, "<Activation Status=\"Activated\"><License>anything</License></Activation>");
+                    var offline = Open("ApplicationLicense1");
+                    Closing(offline, offline.Show);
+                    Field<TextBox>(offline, "txtFile").Text = answer;
+                    Assert.That(Closing(offline, Field<Button>(offline, "btnActivate").PerformClick), Is.EqualTo(new[] { Zalviria.RDP.License.LicenseManager.LICENSE_NOT_READABLE_MSG }));
+                    Closing(offline, offline.Close);
+                    Assert.That(Zalviria.RDP.License.LicenseManager.Instance.Validate(true).Key, Is.False);
+
+                    var manager = OpenManager();
+                    Assert.That(Closing(manager, Field<ToolStripMenuItem>(manager, "mnuLicenseDetails").PerformClick).Single(), Does.StartWith("Not licensed").And.Contain("License(s): 1"));
+                    manager.Hide();
                 }
                 finally
                 {
@@ -232,7 +255,7 @@ namespace Zalviria.RDP.Tests
             var form = Open("ApplicationOptions");
             Closing(form, form.Show);
             Field<TextBox>(form, "txtDirectoryInstances").Text = "4";
-            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(1));
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Has.Count.EqualTo(1));
             Closing(form, form.Close);
 
             using (var options = new Zalviria.RDP.Server.BAL.ApplicationOptions())
@@ -265,7 +288,7 @@ namespace Zalviria.RDP.Tests
             Field<TextBox>(form, "txtDisplay").Text = "Viewer";
             Field<TextBox>(form, "txtApplication").Text = "/bin/cat";
             Field<CheckBox>(form, "chkStatus").Checked = true;
-            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.EqualTo(0));
+            Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Is.Empty);
 
             Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
             Call(s => Assert.That(s.RemoteApp_Get("Viewer").Application, Is.EqualTo("/bin/cat")));

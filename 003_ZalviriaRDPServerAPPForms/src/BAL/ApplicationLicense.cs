@@ -26,11 +26,12 @@ namespace Zalviria.RDP.Server.BAL
         private const string PRODUCT_CODE = "18D8EC79-F1A0-43D5-862F-5EFC2D79283B";
 
         /// <summary>
-        /// The licence servers come from these settings and default to this machine.
+        /// The licence servers come from these settings, else the maker's servers.
         /// </summary>
         public const string LICENSE_SERVER_PRIMARY_SETTING = "LicenseServerPrimary";
         public const string LICENSE_SERVER_FALLBACK_SETTING = "LicenseServerFallback";
-        public const string LICENSE_SERVER_DEFAULT = "http://localhost:8731";
+        public const string LICENSE_SERVER_PRIMARY = "http://license-primary.example";
+        public const string LICENSE_SERVER_FALLBACK = "http://license-fallback.example";
 
         /// <summary>
         /// Licence counts: every licence of the activation code, or none (releases them).
@@ -61,8 +62,8 @@ namespace Zalviria.RDP.Server.BAL
             {
                 return new Dictionary<string, string>
                 {
-                    { "Primary license server", ConfigurationManager.AppSettings[LICENSE_SERVER_PRIMARY_SETTING] ?? LICENSE_SERVER_DEFAULT },
-                    { "Fallback license server", ConfigurationManager.AppSettings[LICENSE_SERVER_FALLBACK_SETTING] ?? LICENSE_SERVER_DEFAULT }
+                    { "Primary license server", ConfigurationManager.AppSettings[LICENSE_SERVER_PRIMARY_SETTING] ?? LICENSE_SERVER_PRIMARY },
+                    { "Fallback license server", ConfigurationManager.AppSettings[LICENSE_SERVER_FALLBACK_SETTING] ?? LICENSE_SERVER_FALLBACK }
                 };
             }
         }

@@ -34,12 +34,9 @@ namespace Zalviria.RDP.Server.BAL
             get { return LicenseManager.Instance.CustomerCode; }
         }
 
-        /// <summary>
-        /// The licence grants no licences beyond those purchased.
-        /// </summary>
         public static int ComplimentaryLicenseCount
         {
-            get { return 0; }
+            get { return LicenseManager.Instance.NoOfComplimentaryLicenses; }
         }
 
         #endregion

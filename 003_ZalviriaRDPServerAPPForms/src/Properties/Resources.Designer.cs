@@ -222,6 +222,12 @@ namespace Zalviria.RDP.Server.APP.Properties {
             }
         }
         
+        internal static string LicenseTextDetails {
+            get {
+                return ResourceManager.GetString("LicenseTextDetails", resourceCulture);
+            }
+        }
+        
         internal static string LicenseTextNone {
             get {
                 return ResourceManager.GetString("LicenseTextNone", resourceCulture);
