@@ -154,15 +154,7 @@ namespace Zalviria.RDP.License
         /// </summary>
         public int NoOfLicenses
         {
-            get
-            {
-                int count;
-                if (Validate(false).Key && int.TryParse(license.GetAttribute("NoOfLicenses"), NumberStyles.Integer, CultureInfo.InvariantCulture, out count) && count > 0)
-                {
-                    return count;
-                }
-                return UNLICENSED_NO_OF_LICENSES;
-            }
+            get { return Count("NoOfLicenses", UNLICENSED_NO_OF_LICENSES); }
         }
 
         /// <summary>
@@ -170,15 +162,17 @@ namespace Zalviria.RDP.License
         /// </summary>
         public int NoOfComplimentaryLicenses
         {
-            get
+            get { return Count("NoOfComplimentaryLicenses", 0); }
+        }
+
+        private int Count(string attribute, int none)
+        {
+            int count;
+            if (Validate(false).Key && int.TryParse(license.GetAttribute(attribute), NumberStyles.Integer, CultureInfo.InvariantCulture, out count) && count > 0)
             {
-                int count;
-                if (Validate(false).Key && int.TryParse(license.GetAttribute("NoOfComplimentaryLicenses"), NumberStyles.Integer, CultureInfo.InvariantCulture, out count) && count > 0)
-                {
-                    return count;
-                }
-                return 0;
+                return count;
             }
+            return none;
         }
 
         /// <summary>
