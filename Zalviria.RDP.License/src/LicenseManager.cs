@@ -114,11 +114,6 @@ namespace Zalviria.RDP.License
             license = loaded;
         }
 
-        private Enumerations.Edition LicensedEdition
-        {
-            get { return EditionOf(license); }
-        }
-
         private static Enumerations.Edition EditionOf(XmlElement license)
         {
             Enumerations.Edition edition;
@@ -138,7 +133,7 @@ namespace Zalviria.RDP.License
         /// </summary>
         public Enumerations.Edition Edition
         {
-            get { return Validate(false).Key ? LicensedEdition : Enumerations.Edition.None; }
+            get { return Validate(false).Key ? EditionOf(license) : Enumerations.Edition.None; }
         }
 
         /// <summary>
