@@ -128,11 +128,11 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 IList<ERemoteDir> defaultDirs = new List<ERemoteDir>();
 
-                //define path of common program files folder
-                string programsPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
+                //define path of windows folder
+                string windowsPath = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
 
                 //define full path of windows explorer executable
-                string windowsExplorer = Path.Combine(programsPath, Resources.ExplorerExe);
+                string windowsExplorer = Path.Combine(windowsPath, Resources.ExplorerExe);
 
                 //my documents dir
                 ERemoteDir myDocumentsDir = new ERemoteDir();
@@ -256,14 +256,14 @@ namespace Zalviria.RDP.Server.APP.Forms
                 setting.AllowWindowsRestart = this.chkAllowWindowsRestart.Checked;
 
                 setting.TimeLimitationApplied = this.chkTimeLimitation.Checked;
-                setting.AccessAllowedFromString = this.dtpAccessAllowedFrom.Value.ToString(Cache.Instance.DateTimeFormat);
-                setting.AccessAllowedTillString = this.dtpAccessAllowedTill.Value.ToString(Cache.Instance.DateTimeFormat);
+                setting.AccessAllowedFromString = this.dtpAccessAllowedFrom.Value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+                setting.AccessAllowedTillString = this.dtpAccessAllowedTill.Value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
 
                 setting.MachineLimitationApplied = this.chkMachineLimitation.Checked;
                 setting.AccessAllowedToMachine = this.txtAccessAllowedToMachine.Text;
 
                 setting.LoginRestrictionApplied = this.chkLoginRestriction.Checked;
-                setting.LoginRestrictedAfterString = this.dtpLoginRestrictedAfter.Value.ToString(Cache.Instance.DateTimeFormat);
+                setting.LoginRestrictedAfterString = this.dtpLoginRestrictedAfter.Value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
                 // This always parses the grace text, even when login restriction is off. The field
                 // must therefore always hold an integer; ResetData and SetData keep it filled.
                 setting.LoginRestrictionGrace = int.Parse(this.txtLoginRestrictionGrace.Text);
@@ -929,6 +929,9 @@ namespace Zalviria.RDP.Server.APP.Forms
         public void LoadRemoteApps()
         {
             this.trvApps.Nodes.Clear();
+            // The icons of the previous load go, so the list keeps only the root icon.
+            while (imageListApps.Images.Count > 1)
+                imageListApps.Images.RemoveAt(1);
 
             TreeNode rootNode = new TreeNode(Resources.AppRootNodeText, 0, 0);
             rootNode.Name = Resources.AppRootNodeText;
@@ -942,9 +945,10 @@ namespace Zalviria.RDP.Server.APP.Forms
                     if (!File.Exists(app.Application))
                         continue;
 
-                    // Each load appends another icon to the list and never removes any, so the
-                    // image list grows with every refresh. Each node uses the last icon added.
-                    imageListApps.Images.Add(Icon.ExtractAssociatedIcon(app.Application));
+                    // The image list keeps its own copy of the icon. Each node uses the last icon
+                    // added.
+                    using (Icon icon = Icon.ExtractAssociatedIcon(app.Application))
+                        imageListApps.Images.Add(icon);
                     node = rootNode.Nodes.Add(app.Name, app.Name);
                     // The Value is null until the node is opened in the grid or filled from saved
                     // settings.
@@ -966,6 +970,8 @@ namespace Zalviria.RDP.Server.APP.Forms
         public void LoadRemoteDirs()
         {
             this.trvDirs.Nodes.Clear();
+            while (imageListDirs.Images.Count > 1)
+                imageListDirs.Images.RemoveAt(1);
 
             TreeNode rootNode = new TreeNode(Resources.DirRootNodeText, 0, 0);
             rootNode.Name = Resources.DirRootNodeText;

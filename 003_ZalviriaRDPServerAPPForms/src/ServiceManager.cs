@@ -369,18 +369,20 @@ namespace Zalviria.RDP.Server.APP.Forms
                         try
                         {
                             // The 10 is passed to WinUtility as given. Any failure, including a
-                            // timeout, is caught below and shown as Not Found instead of going to
-                            // the outer error handler. The Sleep before the recheck gives the
-                            // service a moment to settle before its state is read.
+                            // timeout, is caught below, logged, and the row shows the state the
+                            // service is in instead of going to the outer error handler. The Sleep
+                            // before the recheck gives the service a moment to settle before its
+                            // state is read.
                             WinUtility.StartService(item.Name, 10);
                             System.Threading.Thread.Sleep(1000);
                             this.CheckServiceStatus(item);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            // This broad catch means a service that exists but failed to start is
-                            // also labelled Not Found.
-                            item.SubItems[2].Text = STATUS_NF;
+                            // A service that exists but failed to start shows Down; one that is
+                            // not installed shows Not Found.
+                            LogHelper.WriteLog(ex);
+                            this.CheckServiceStatus(item);
                         }
                     }
                 }
@@ -504,15 +506,16 @@ namespace Zalviria.RDP.Server.APP.Forms
                         System.Threading.Thread.Sleep(1000);
                         try
                         {
-                            // This mirrors the start path. A failure while restarting leaves the
-                            // row marked Not Found even if the service is still installed.
+                            // This mirrors the start path: a failure while restarting is logged
+                            // and the row shows the state the service is in.
                             WinUtility.RestartService(item.Name, 10);
                             System.Threading.Thread.Sleep(1000);
                             this.CheckServiceStatus(item);
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            item.SubItems[2].Text = STATUS_NF;
+                            LogHelper.WriteLog(ex);
+                            this.CheckServiceStatus(item);
                         }
                     }
                 }
