@@ -27,7 +27,7 @@ namespace Zalviria.RDP.Common.Entities
                     else return DateTime.ParseExact(
                     this.LoginTimeString, Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
-            set { this.LoginTimeString = value.ToString(Cache.Instance.DateTimeFormat); }
+            set { this.LoginTimeString = value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Zalviria.RDP.Common.Entities
                     else return DateTime.ParseExact(
                     this.LogoutTimeString, Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
-            set { this.LogoutTimeString = value.ToString(Cache.Instance.DateTimeFormat); }
+            set { this.LogoutTimeString = value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
         }
 
         [System.Xml.Serialization.XmlIgnore()]
@@ -90,9 +90,10 @@ namespace Zalviria.RDP.Common.Entities
                     TimeSpan t = this.LogoutTime - this.LoginTime;
                     // The span becomes a time of day on 1 January of year 1 so that a DateTime
                     // format can print it. For example, 90 minutes becomes 01:30, which a format
-                    // such as HH:mm prints as "01:30".
+                    // such as HH:mm prints as "01:30". The hours are the span's whole hours, so
+                    // whole days are kept: 25 hours print as "25:00:00".
                     DateTime d = new DateTime(t.Ticks);
-                    return d.ToString(Cache.Instance.TimeFormat);
+                    return ((int)t.TotalHours).ToString("00") + d.ToString(Cache.Instance.TimeFormat).Substring(2);
                 }
             }
         }

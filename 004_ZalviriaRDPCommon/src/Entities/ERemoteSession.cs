@@ -38,7 +38,7 @@ namespace Zalviria.RDP.Common.Entities
             }
             // The round trip keeps only what DateTimeFormat holds. With a format to whole seconds,
             // for example, milliseconds are lost.
-            set { this.LoginTimeString = value.ToString(Cache.Instance.DateTimeFormat); }
+            set { this.LoginTimeString = value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
         }
         /// <summary>
         /// XmlSerializer skips this text and writes the DateTime property instead. Data contracts
@@ -67,7 +67,7 @@ namespace Zalviria.RDP.Common.Entities
                     else return DateTime.ParseExact(
                     this.ConnectTimeString, Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
-            set { this.ConnectTimeString = value.ToString(Cache.Instance.DateTimeFormat); }
+            set { this.ConnectTimeString = value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
         }
         [System.Xml.Serialization.XmlIgnore()]
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -92,7 +92,7 @@ namespace Zalviria.RDP.Common.Entities
                     else return DateTime.ParseExact(
                     this.DisconnectTimeString, Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
-            set { this.DisconnectTimeString = value.ToString(Cache.Instance.DateTimeFormat); }
+            set { this.DisconnectTimeString = value.ToString(Cache.Instance.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
         }
         [System.Xml.Serialization.XmlIgnore()]
         [System.Runtime.Serialization.DataMemberAttribute()]

@@ -137,7 +137,7 @@ namespace Zalviria.RDP.Common.Entities {
 				else return DateTime.ParseExact(this.AccessAllowedFromString, Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 			set {
-				this.AccessAllowedFromString = value.ToString(Cache.Instance.DateTimeFormat);
+				this.AccessAllowedFromString = value.ToString(Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 		}
 		/// <summary>
@@ -164,7 +164,7 @@ namespace Zalviria.RDP.Common.Entities {
 				else return DateTime.ParseExact(this.AccessAllowedTillString, Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 			set {
-				this.AccessAllowedTillString = value.ToString(Cache.Instance.DateTimeFormat);
+				this.AccessAllowedTillString = value.ToString(Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 		}
 		[DataMember]
@@ -215,7 +215,7 @@ namespace Zalviria.RDP.Common.Entities {
 				else return DateTime.ParseExact(this.LoginRestrictedAfterString, Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 			set {
-				this.LoginRestrictedAfterString = value.ToString(Cache.Instance.DateTimeFormat);
+				this.LoginRestrictedAfterString = value.ToString(Cache.Instance.DateTimeFormat, CultureInfo.InvariantCulture);
 			}
 		}
 		[XmlIgnore]
