@@ -87,10 +87,11 @@ namespace Zalviria.RDP.Services.DAL {
         #region Protected Methods
 
         protected string GetGuid(string text) {
-            MD5 md5 = MD5.Create();
-            byte[] guid = md5.ComputeHash(Encoding.Default.GetBytes(text));
+            using (MD5 md5 = MD5.Create()) {
+                byte[] guid = md5.ComputeHash(Encoding.Default.GetBytes(text));
 
-            return new Guid(guid).ToString();
+                return new Guid(guid).ToString();
+            }
         }
 
         /// <summary>

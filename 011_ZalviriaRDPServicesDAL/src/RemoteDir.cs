@@ -124,9 +124,9 @@ namespace Zalviria.RDP.Services.DAL
                 // Only List treats a null deserialized list as empty; the other methods use the
                 // list directly.
                 if (dirs == null) dirs = new List<ERemoteDir>();
-                // ToLower runs before the empty check, so a null filter is reported as error 1252,
-                // while an empty string returns every directory.
-                filter = filter.ToLower();
+                // A null or empty filter returns every directory.
+                if (!string.IsNullOrEmpty(filter))
+                    filter = filter.ToLower();
                 // Each field is lower-cased and searched for the filter as a substring, and Status
                 // is compared through its ToString text.
                 var result = !string.IsNullOrEmpty(filter) ?

@@ -95,9 +95,9 @@ namespace Zalviria.RDP.Services.DAL
                     }
                 }
 
-                // ToLower runs before the empty check, so a null filter throws here and is
-                // reported as error 1152, while an empty string returns every user.
-                filter = filter.ToLower();
+                // A null or empty filter returns every user.
+                if (!string.IsNullOrEmpty(filter))
+                    filter = filter.ToLower();
                 // Matching is a lower-cased substring test over five fields, with Status compared
                 // as the text "true" or "false"; for example, filter "fal" returns every disabled
                 // user, and "a" matches any user whose name, display, description or group

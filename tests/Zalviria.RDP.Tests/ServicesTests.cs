@@ -89,6 +89,7 @@ namespace Zalviria.RDP.Tests
             Call(s => Assert.That(s.RemoteApp_Get("Notes").Display, Is.EqualTo("Notepad")));
             Call(s => s.RemoteDir_Add(new ERemoteDir { Name = "Docs", Display = "Docs", Path = "/tmp", Status = true, Instance = 1 }));
             Call(s => s.RemoteDir_Edit(new ERemoteDir { Name = "Docs", Display = "Documents", Path = "/tmp", Status = true, Instance = 1 }));
+            Call(s => Assert.That(s.RemoteDir_List((string)null).Select(d => d.Name), Does.Contain("Docs")));
             Call(s => s.RemoteApp_Delete("Notes"));
             Call(s => Assert.That(s.RemoteApp_Exists("Notes"), Is.False));
         }
