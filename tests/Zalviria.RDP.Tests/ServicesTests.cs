@@ -256,11 +256,15 @@ namespace Zalviria.RDP.Tests
             var form = Open("ApplicationOptions");
             Closing(form, form.Show);
             Field<TextBox>(form, "txtDirectoryInstances").Text = "4";
+            string port = Field<TextBox>(form, "txtRemotePortNumber").Text;
             Assert.That(Closing(form, Field<Button>(form, "btnSave").PerformClick), Has.Count.EqualTo(1));
             Closing(form, form.Close);
 
             using (var options = new Zalviria.RDP.Server.BAL.ApplicationOptions())
-                Assert.That(options.Load().DirectoryInstances, Is.EqualTo(4));
+                Assert.That(options.Load(), Has.Property("DirectoryInstances").EqualTo(4).And.Property("RemotePort").EqualTo(int.Parse(port)));
+            // The remote desktop listener reads its port as a number.
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Control\Terminal Server\WinStations\RDP-Tcp"))
+                Assert.That(key.GetValueKind("PortNumber"), Is.EqualTo(RegistryValueKind.DWord));
         }
     
         [Test]

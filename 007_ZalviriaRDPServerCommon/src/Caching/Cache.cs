@@ -383,10 +383,8 @@ namespace Zalviria.RDP.Server.Common.Caching
                 // AdministratorUsers and RemoteDesktopUsers.
                 if (!(groups != null && groups.Count > 0))
                 {
-                    if (groups == null)
-                    {
-                        groups = new List<string>();
-                    }
+                    // A new list, so the fallback groups do not join the cached preferred list.
+                    groups = new List<string>();
 
                     groups.Add(this.AdministratorUsers);
                     groups.Add(this.RemoteDesktopUsers);
@@ -515,7 +513,7 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 string key = this.BuildKey(() => this.RemotePort);
 
-                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_REMOTE_SETTINGS, REG_KEY_REMOTE_PORT_NUMBER, value, RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_REMOTE_SETTINGS, REG_KEY_REMOTE_PORT_NUMBER, value, RegistryValueKind.DWord);
 
                 this.AddItem(key, value);
             }

@@ -11,7 +11,9 @@ namespace Zalviria.Win.Core.Utilities
         {
             using (var key = root.OpenSubKey(path))
             {
-                return key == null ? null : key.GetValue(name) as string;
+                // A number (DWORD) value is read as its text, as a String value is.
+                object value = key == null ? null : key.GetValue(name);
+                return value == null ? null : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
