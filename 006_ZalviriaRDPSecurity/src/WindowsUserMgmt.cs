@@ -256,8 +256,14 @@ namespace Zalviria.RDP.Security
         private void CreateUserProfile(string username, string password)
         {
             LogonUser(DomainOrWorkgroup, username, password, LogonType.Interactive, LogonProvider.Default);
-            LoadUserProfile(username);
-            LogoffUser(username);
+            try
+            {
+                LoadUserProfile(username);
+            }
+            finally
+            {
+                LogoffUser(username);
+            }
         }
 
         #endregion
@@ -632,8 +638,9 @@ namespace Zalviria.RDP.Security
                     }
                     try
                     {
-                        // The profile is built only on request, using the password passed in.
-                        if (configureProfile)
+                        // The profile is built only on request, using the password passed in; a
+                        // blank password keeps the current one, which cannot log on here.
+                        if (configureProfile && !string.IsNullOrWhiteSpace(password))
                         {
                             CreateUserProfile(username, password);
                         }
@@ -689,6 +696,8 @@ namespace Zalviria.RDP.Security
                     LogHelper.WriteLog(wex);
                     throw new SecurityException(45, "User credentials did not match.");
                 }
+                // The logon only checked the old password; its token is closed again.
+                LogoffUser(username);
                 
                 using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
                 {

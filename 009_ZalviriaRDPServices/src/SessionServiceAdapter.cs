@@ -44,8 +44,9 @@ namespace Zalviria.RDP.Services
             }
             finally
             {
-                // Start timer after processing
-                this.Timer.Start();
+                // Start timer after processing, unless Close came in the meantime
+                if (sessionService != null)
+                    this.Timer.Start();
             }
         }
 

@@ -2,10 +2,14 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Timers;
 using NUnit.Framework;
 using Zalviria.RDP.Cassia;
 using Zalviria.RDP.Security;
+using Zalviria.RDP.Services;
 using Zalviria.Win.Core.Exceptions;
+using Zalviria.Win.Core.Services;
 
 namespace Zalviria.RDP.Tests
 {
@@ -54,6 +58,8 @@ namespace Zalviria.RDP.Tests
                 var wrong = Assert.Throws<SecurityException>(() => users.ChangePassword("alice", "Wrong0ne!", "N3wPassw0rd!"));
                 Assert.That(wrong.Code, Is.EqualTo(45));
                 users.ChangePassword("alice", "Passw0rd!", "N3wPassw0rd!");
+                // The logon that checked the old password leaves no token open.
+                Assert.That(typeof(WindowsUserMgmt).GetField("hToken", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(users), Is.EqualTo(IntPtr.Zero));
                 Assert.That(Assert.Throws<SecurityException>(() => users.ChangePassword("alice", "Passw0rd!", "Other0Pass!")).Code, Is.EqualTo(45));
             }
         }
@@ -103,9 +109,18 @@ namespace Zalviria.RDP.Tests
             }
             Assert.That(WindowsRdsMgmt.Instance.ListSessions().Count, Is.EqualTo(3));
 
-            WindowsRdsMgmt.Instance.EnsureSessions();
+            // The session service checks the sessions at each tick of its timer.
+            var service = new SessionServiceAdapter();
+            service.Open();
+            MethodInfo tick = typeof(SessionServiceAdapter).GetMethod("Process", BindingFlags.NonPublic | BindingFlags.Instance);
+            tick.Invoke(service, new object[] { null, null });
 
             Assert.That(WindowsRdsMgmt.Instance.ListSessions().Select(s => s.UserName), Is.EqualTo(new[] { "erin" }));
+
+            // A tick still running when the service is closed does not start the timer again.
+            service.Close();
+            tick.Invoke(service, new object[] { null, null });
+            Assert.That(((Timer)typeof(ServiceAdapter).GetProperty("Timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service)).Enabled, Is.False);
         }
 
         [Test]
