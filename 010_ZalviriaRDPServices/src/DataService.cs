@@ -1640,6 +1640,8 @@ namespace Zalviria.RDP.Services
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+
+                throw ex;
             }
         }
 
