@@ -26,7 +26,10 @@ namespace Zalviria.Win.Core.Utilities
             int first = Path.GetFileName(program).StartsWith("mono", StringComparison.OrdinalIgnoreCase) ? 0 : 1;
             string arguments = args.Length > first ? "\"" + string.Join("\" \"", args, first, args.Length - first) + "\"" : "";
             Directory.CreateDirectory(Path.GetDirectoryName(ServiceFile(name)));
-            File.WriteAllLines(ServiceFile(name), new[] { current.Id.ToString(), program, arguments });
+            // The file is put in place in one rename, so that a reader never finds it empty or missing.
+            string temp = ServiceFile(name) + ".tmp";
+            File.WriteAllLines(temp, new[] { current.Id.ToString(), program, arguments });
+            if (File.Exists(ServiceFile(name))) File.Replace(temp, ServiceFile(name), null); else File.Move(temp, ServiceFile(name));
         }
 
         private static Process ServiceProcess(string name, out string[] lines)
