@@ -9,7 +9,7 @@ using Zalviria.Win.Core.Utilities;
 namespace Zalviria.RDP.Services.Host
 {
     /// <summary>
-    /// Runs the services of 009 and 010 in one process (on Windows they are Windows services):
+    /// Runs the services in one process (on Windows they are Windows services):
     /// the DataService over WCF, and the session and licence adapters. Enter stops them when
     /// run from a terminal.
     /// </summary>

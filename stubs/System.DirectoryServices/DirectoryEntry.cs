@@ -1,7 +1,7 @@
 /*
  * Stand-in for System.DirectoryServices.DirectoryEntry bound to the WinNT provider of this machine:
  * "WinNT://<machine>,computer" gives the computer, whose Children are the local users and groups of
- * the account store (AccountStore.cs). Only the members WindowsUserMgmt (006) calls are here.
+ * the account store (AccountStore.cs). Only the members WindowsUserMgmt calls are here.
  * Like ADSI, Put and new accounts wait for CommitChanges, while SetPassword on an existing account
  * and a group's Add take effect at once; failures are COMExceptions with the Windows HRESULTs.
  */

@@ -1,4 +1,4 @@
-// Stand-in for the Remote Desktop Services interfaces that WindowsRdsMgmt (006) and DataService (010) use.
+// Stand-in for the Remote Desktop Services interfaces that WindowsRdsMgmt and DataService use.
 using System;
 using System.Collections.Generic;
 using System.Net;

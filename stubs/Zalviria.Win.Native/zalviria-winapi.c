@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows advapi32/userenv/kernel32 calls of WindowsUserMgmt (006) and of the
+ * Stand-in for the Windows advapi32/userenv/kernel32 calls of WindowsUserMgmt and of the
  * Cassia stand-in: LogonUser, DuplicateTokenEx, LoadUserProfile, UnloadUserProfile, CloseHandle.
  * Mono maps those DLL names here through <dllmap> in Zalviria.RDP.Security.dll.config and
  * Zalviria.RDP.Cassia.dll.config. Accounts are the ones the System.DirectoryServices stand-in keeps
