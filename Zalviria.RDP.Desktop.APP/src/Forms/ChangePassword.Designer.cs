@@ -12,12 +12,12 @@ namespace Zalviria.RDP.Desktop.APP.Forms
 {
     internal partial class ChangePassword : FormBase
     {
-        private System.Windows.Forms.GroupBox grpLogin;
+        private System.Windows.Forms.GroupBox grpPassword;
         private System.Windows.Forms.TextBox txtNewPassword;
         private System.Windows.Forms.TextBox txtOldPassword;
         private System.Windows.Forms.Label lblNewPass;
         private System.Windows.Forms.Label lblOldPass;
-        private System.Windows.Forms.SplitContainer scConnect;
+        private System.Windows.Forms.SplitContainer scMain;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.TextBox txtConfirmPassword;
@@ -41,37 +41,37 @@ namespace Zalviria.RDP.Desktop.APP.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            grpLogin = new System.Windows.Forms.GroupBox();
+            grpPassword = new System.Windows.Forms.GroupBox();
             txtConfirmPassword = new System.Windows.Forms.TextBox();
             lblConfirmPass = new System.Windows.Forms.Label();
             txtNewPassword = new System.Windows.Forms.TextBox();
             txtOldPassword = new System.Windows.Forms.TextBox();
             lblNewPass = new System.Windows.Forms.Label();
             lblOldPass = new System.Windows.Forms.Label();
-            scConnect = new System.Windows.Forms.SplitContainer();
+            scMain = new System.Windows.Forms.SplitContainer();
             btnOK = new System.Windows.Forms.Button();
             btnCancel = new System.Windows.Forms.Button();
-            grpLogin.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)scConnect).BeginInit();
-            scConnect.Panel1.SuspendLayout();
-            scConnect.Panel2.SuspendLayout();
-            scConnect.SuspendLayout();
+            grpPassword.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)scMain).BeginInit();
+            scMain.Panel1.SuspendLayout();
+            scMain.Panel2.SuspendLayout();
+            scMain.SuspendLayout();
             SuspendLayout();
             // 
-            // grpLogin
+            // grpPassword
             // 
-            grpLogin.Controls.Add(txtConfirmPassword);
-            grpLogin.Controls.Add(lblConfirmPass);
-            grpLogin.Controls.Add(txtNewPassword);
-            grpLogin.Controls.Add(txtOldPassword);
-            grpLogin.Controls.Add(lblNewPass);
-            grpLogin.Controls.Add(lblOldPass);
-            grpLogin.Dock = System.Windows.Forms.DockStyle.Fill;
-            grpLogin.Location = new System.Drawing.Point(0, 0);
-            grpLogin.Name = "grpLogin";
-            grpLogin.Size = new System.Drawing.Size(319, 137);
-            grpLogin.TabIndex = 0;
-            grpLogin.TabStop = false;
+            grpPassword.Controls.Add(txtConfirmPassword);
+            grpPassword.Controls.Add(lblConfirmPass);
+            grpPassword.Controls.Add(txtNewPassword);
+            grpPassword.Controls.Add(txtOldPassword);
+            grpPassword.Controls.Add(lblNewPass);
+            grpPassword.Controls.Add(lblOldPass);
+            grpPassword.Dock = System.Windows.Forms.DockStyle.Fill;
+            grpPassword.Location = new System.Drawing.Point(0, 0);
+            grpPassword.Name = "grpPassword";
+            grpPassword.Size = new System.Drawing.Size(319, 137);
+            grpPassword.TabIndex = 0;
+            grpPassword.TabStop = false;
             //
             // txtConfirmPassword
             //
@@ -130,28 +130,28 @@ namespace Zalviria.RDP.Desktop.APP.Forms
             lblOldPass.TabIndex = 0;
             lblOldPass.Text = "Old Password:";
             // 
-            // scConnect
+            // scMain
             // 
-            scConnect.Dock = System.Windows.Forms.DockStyle.Fill;
-            scConnect.Location = new System.Drawing.Point(5, 5);
-            scConnect.Name = "scConnect";
-            scConnect.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            scMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            scMain.Location = new System.Drawing.Point(5, 5);
+            scMain.Name = "scMain";
+            scMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // scConnect.Panel1
+            // scMain.Panel1
             // 
-            scConnect.Panel1.BackColor = System.Drawing.SystemColors.ButtonFace;
-            scConnect.Panel1.Controls.Add(grpLogin);
-            scConnect.Panel1MinSize = 100;
+            scMain.Panel1.BackColor = System.Drawing.SystemColors.ButtonFace;
+            scMain.Panel1.Controls.Add(grpPassword);
+            scMain.Panel1MinSize = 100;
             // 
-            // scConnect.Panel2
+            // scMain.Panel2
             // 
-            scConnect.Panel2.Controls.Add(btnOK);
-            scConnect.Panel2.Controls.Add(btnCancel);
-            scConnect.Panel2MinSize = 30;
-            scConnect.Size = new System.Drawing.Size(319, 172);
-            scConnect.SplitterDistance = 137;
-            scConnect.TabIndex = 4;
-            scConnect.TabStop = false;
+            scMain.Panel2.Controls.Add(btnOK);
+            scMain.Panel2.Controls.Add(btnCancel);
+            scMain.Panel2MinSize = 30;
+            scMain.Size = new System.Drawing.Size(319, 172);
+            scMain.SplitterDistance = 137;
+            scMain.TabIndex = 4;
+            scMain.TabStop = false;
             // 
             // btnOK
             // 
@@ -183,7 +183,7 @@ namespace Zalviria.RDP.Desktop.APP.Forms
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             CancelButton = btnCancel;
             ClientSize = new System.Drawing.Size(329, 182);
-            Controls.Add(scConnect);
+            Controls.Add(scMain);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -194,12 +194,12 @@ namespace Zalviria.RDP.Desktop.APP.Forms
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "ChangePassword";
             Load += new EventHandler(this.ChangePassword_Load);
-            grpLogin.ResumeLayout(false);
-            grpLogin.PerformLayout();
-            scConnect.Panel1.ResumeLayout(false);
-            scConnect.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)scConnect).EndInit();
-            scConnect.ResumeLayout(false);
+            grpPassword.ResumeLayout(false);
+            grpPassword.PerformLayout();
+            scMain.Panel1.ResumeLayout(false);
+            scMain.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)scMain).EndInit();
+            scMain.ResumeLayout(false);
             ResumeLayout(false);
         }
     }

@@ -101,7 +101,7 @@ namespace Zalviria.RDP.Desktop.APP.Forms
         {
             try
             {
-                this.Text = string.Format("{0}", Resources.ChangePasswordTitle);
+                this.Text = Resources.ChangePasswordTitle;
             }
             catch (BusinessException bex)
             {
@@ -129,7 +129,6 @@ namespace Zalviria.RDP.Desktop.APP.Forms
                 // update
                 using (var rdp = new RemoteDesktop())
                 {
-                    // vars
                     var oldPassword = txtOldPassword.Text.Trim();
                     var newPassword = txtNewPassword.Text.Trim();
 
