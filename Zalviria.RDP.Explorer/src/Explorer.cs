@@ -15,12 +15,12 @@ namespace Zalviria.RDP.Explorer
         /// Back history. The last entry is the current folder and the first is the start folder,
         /// which Back never removes. Null until the form is shown.
         /// </summary>
-        private List<string> lastItem = null;
+        private List<string> backHistory = null;
         /// <summary>
         /// Every folder visited, in order. Forward opens the entry after the current folder. Null
         /// until the form is shown.
         /// </summary>
-        private List<string> nextItem = null;
+        private List<string> forwardHistory = null;
 
         #region Members
 
@@ -28,7 +28,7 @@ namespace Zalviria.RDP.Explorer
         private ImageList imgListLargeIcon;
         private ToolStripMenuItem cmnuRefresh;
         private ImageList imgListSmallIcon;
-        private ToolStripSeparator cmnuOpenSeprator;
+        private ToolStripSeparator cmnuOpenSeparator;
         private SplitContainer scFilePath;
         private TextBox txtPath;
         private ListView lsvDetail;
@@ -39,9 +39,9 @@ namespace Zalviria.RDP.Explorer
         private ToolStripMenuItem cmnuIcon;
         private ToolStripMenuItem cmnuDetail;
         private ToolStripMenuItem cmnuTile;
-        private ToolStripSeparator toolStripMenuItem1;
+        private ToolStripSeparator cmnuViewSeparator;
         private ToolStripMenuItem cmnuShowHiddenItems;
-        private Button btnForword;
+        private Button btnForward;
         private Button btnRefresh;
         private Button btnBack;
         private Button btnMenu;
@@ -94,12 +94,12 @@ namespace Zalviria.RDP.Explorer
             this.imgListLargeIcon = new ImageList(this.components);
             this.cmnuRefresh = new ToolStripMenuItem();
             this.imgListSmallIcon = new ImageList(this.components);
-            this.cmnuOpenSeprator = new ToolStripSeparator();
+            this.cmnuOpenSeparator = new ToolStripSeparator();
             this.scFilePath = new SplitContainer();
             this.btnMenu = new Button();
             this.btnRefresh = new Button();
             this.btnBack = new Button();
-            this.btnForword = new Button();
+            this.btnForward = new Button();
             this.txtPath = new TextBox();
             this.lsvDetail = new ListView();
             this.cmnuOptions = new ContextMenuStrip(this.components);
@@ -109,7 +109,7 @@ namespace Zalviria.RDP.Explorer
             this.cmnuIcon = new ToolStripMenuItem();
             this.cmnuDetail = new ToolStripMenuItem();
             this.cmnuTile = new ToolStripMenuItem();
-            this.toolStripMenuItem1 = new ToolStripSeparator();
+            this.cmnuViewSeparator = new ToolStripSeparator();
             this.cmnuShowHiddenItems = new ToolStripMenuItem();
             ((ISupportInitialize)(this.scFilePath)).BeginInit();
             this.scFilePath.Panel1.SuspendLayout();
@@ -141,10 +141,10 @@ namespace Zalviria.RDP.Explorer
             this.imgListSmallIcon.Images.SetKeyName(0, "Folder.ico");
             this.imgListSmallIcon.Images.SetKeyName(1, "Tasks.png");
             // 
-            // cmnuOpenSeprator
+            // cmnuOpenSeparator
             // 
-            this.cmnuOpenSeprator.Name = "cmnuOpenSeprator";
-            this.cmnuOpenSeprator.Size = new Size(110, 6);
+            this.cmnuOpenSeparator.Name = "cmnuOpenSeparator";
+            this.cmnuOpenSeparator.Size = new Size(110, 6);
             // 
             // scFilePath
             // 
@@ -157,7 +157,7 @@ namespace Zalviria.RDP.Explorer
             this.scFilePath.Panel1.Controls.Add(this.btnMenu);
             this.scFilePath.Panel1.Controls.Add(this.btnRefresh);
             this.scFilePath.Panel1.Controls.Add(this.btnBack);
-            this.scFilePath.Panel1.Controls.Add(this.btnForword);
+            this.scFilePath.Panel1.Controls.Add(this.btnForward);
             this.scFilePath.Panel1.Controls.Add(this.txtPath);
             this.scFilePath.Panel2.Controls.Add(this.lsvDetail);
             this.scFilePath.Size = new Size(684, 462);
@@ -199,19 +199,19 @@ namespace Zalviria.RDP.Explorer
             this.btnBack.Size = new Size(24, 24);
             this.btnBack.TabIndex = 0;
             this.btnBack.UseVisualStyleBackColor = true;
-            this.btnBack.Click += new EventHandler(this.picBack_Click);
+            this.btnBack.Click += new EventHandler(this.btnBack_Click);
             // 
-            // btnForword
+            // btnForward
             // 
-            this.btnForword.FlatAppearance.BorderSize = 0;
-            this.btnForword.FlatStyle = FlatStyle.Flat;
-            this.btnForword.Image = Properties.Resources.Forword;
-            this.btnForword.Location = new Point(24, 0);
-            this.btnForword.Name = "btnForword";
-            this.btnForword.Size = new Size(24, 24);
-            this.btnForword.TabIndex = 1;
-            this.btnForword.UseVisualStyleBackColor = true;
-            this.btnForword.Click += new EventHandler(this.picForword_Click);
+            this.btnForward.FlatAppearance.BorderSize = 0;
+            this.btnForward.FlatStyle = FlatStyle.Flat;
+            this.btnForward.Image = Properties.Resources.Forword;
+            this.btnForward.Location = new Point(24, 0);
+            this.btnForward.Name = "btnForward";
+            this.btnForward.Size = new Size(24, 24);
+            this.btnForward.TabIndex = 1;
+            this.btnForward.UseVisualStyleBackColor = true;
+            this.btnForward.Click += new EventHandler(this.btnForward_Click);
             // 
             // txtPath
             // 
@@ -239,7 +239,7 @@ namespace Zalviria.RDP.Explorer
             // 
             this.cmnuOptions.Items.AddRange(new ToolStripItem[] {
             this.cmnuOpen,
-            this.cmnuOpenSeprator,
+            this.cmnuOpenSeparator,
             this.cmnuRefresh});
             this.cmnuOptions.Name = "cmnuView";
             this.cmnuOptions.Size = new Size(153, 76);
@@ -259,7 +259,7 @@ namespace Zalviria.RDP.Explorer
             this.cmnuIcon,
             this.cmnuDetail,
             this.cmnuTile,
-            this.toolStripMenuItem1,
+            this.cmnuViewSeparator,
             this.cmnuShowHiddenItems});
             this.cmnuMenu.Name = "cmnuMenu";
             this.cmnuMenu.Size = new Size(178, 120);
@@ -292,10 +292,10 @@ namespace Zalviria.RDP.Explorer
             this.cmnuTile.Text = "Tile";
             this.cmnuTile.Click += new EventHandler(this.cmnuTile_Click);
             // 
-            // toolStripMenuItem1
+            // cmnuViewSeparator
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new Size(174, 6);
+            this.cmnuViewSeparator.Name = "cmnuViewSeparator";
+            this.cmnuViewSeparator.Size = new Size(174, 6);
             // 
             // cmnuShowHiddenItems
             // 
@@ -335,11 +335,11 @@ namespace Zalviria.RDP.Explorer
         private void AddFileFolder(DirectoryInfo info)
         {
             string size = string.Empty;
-            ListViewItem itemLV;
-            int count = 2;
+            ListViewItem item;
+            int imageIndex = 2;
             Image iconImage = null;
 
-            #region 添加文件夹
+            #region Add Folders
 
             foreach (DirectoryInfo di in info.GetDirectories())
             {
@@ -349,13 +349,13 @@ namespace Zalviria.RDP.Explorer
                     if (di.Attributes.ToString().Contains("Hidden")) continue;
 
                 // Folder rows have no size value, so the Size column stays blank for them.
-                string[] dirItemS = new string[] { di.Name, File.GetLastAccessTime(di.FullName).ToString() };
-                itemLV = new ListViewItem(dirItemS, 0);
-                lsvDetail.Items.Add(itemLV);
+                string[] dirColumns = new string[] { di.Name, File.GetLastAccessTime(di.FullName).ToString() };
+                item = new ListViewItem(dirColumns, 0);
+                lsvDetail.Items.Add(item);
             }
             #endregion
 
-            #region 添加文件
+            #region Add Files
 
             foreach (FileInfo fi in info.GetFiles())
             {
@@ -396,11 +396,11 @@ namespace Zalviria.RDP.Explorer
                     this.imgListSmallIcon.Images.Add(iconImage);
                 }
 
-                string[] fileItemS = new string[] { fi.Name, File.GetLastAccessTime(fi.FullName).ToString(), size };
-                // count starts at 2 so files never share image index 0 with folders.
-                itemLV = new ListViewItem(fileItemS, count);
-                lsvDetail.Items.Add(itemLV);
-                count++;
+                string[] fileColumns = new string[] { fi.Name, File.GetLastAccessTime(fi.FullName).ToString(), size };
+                // imageIndex starts at 2 so files never share image index 0 with folders.
+                item = new ListViewItem(fileColumns, imageIndex);
+                lsvDetail.Items.Add(item);
+                imageIndex++;
             }
             #endregion
         }
@@ -422,12 +422,12 @@ namespace Zalviria.RDP.Explorer
             }
 
             // Records the start folder as the first Forward entry.
-            nextItem.Add(CurrentPath);
+            forwardHistory.Add(CurrentPath);
             lsvDetail.Items.Clear();
             AddFileFolder(info);
         }
 
-        private void OpenFolder()
+        private void OpenSelectedItem()
         {
             string fullPath = string.Empty;
 
@@ -450,8 +450,8 @@ namespace Zalviria.RDP.Explorer
                     // they must be written as ".txt", not "txt" or ".TXT". A file with no
                     // extension gives an empty string and is opened only if the list has an empty
                     // entry.
-                    List<string> fileExtension = Properties.Resources.AllowedFileExtensions.Split('|').ToList();
-                    if (fileExtension.Contains(ext.ToLower()))
+                    List<string> allowedExtensions = Properties.Resources.AllowedFileExtensions.Split('|').ToList();
+                    if (allowedExtensions.Contains(ext.ToLower()))
                     {
                         // The file is opened by its shell association, not by this window.
                         System.Diagnostics.Process.Start(fullPath);
@@ -473,14 +473,14 @@ namespace Zalviria.RDP.Explorer
                         lsvDetail.Items.Clear();
 
                         // Contains keeps each folder once in both histories, so revisiting a
-                        // folder keeps its first position in nextItem.
-                        if (!lastItem.Contains(fullPath))
+                        // folder keeps its first position in forwardHistory.
+                        if (!backHistory.Contains(fullPath))
                         {
-                            lastItem.Add(fullPath);
+                            backHistory.Add(fullPath);
                         }
-                        if (!nextItem.Contains(fullPath))
+                        if (!forwardHistory.Contains(fullPath))
                         {
-                            nextItem.Add(fullPath);
+                            forwardHistory.Add(fullPath);
                         }
 
                         string currentPath;
@@ -489,13 +489,13 @@ namespace Zalviria.RDP.Explorer
                         return;
                     }
 
-                    if (!lastItem.Contains(fullPath))
+                    if (!backHistory.Contains(fullPath))
                     {
-                        lastItem.Add(fullPath);
+                        backHistory.Add(fullPath);
                     }
-                    if (!nextItem.Contains(fullPath))
+                    if (!forwardHistory.Contains(fullPath))
                     {
-                        nextItem.Add(fullPath);
+                        forwardHistory.Add(fullPath);
                     }
 
                     lsvDetail.Items.Clear();
@@ -509,7 +509,7 @@ namespace Zalviria.RDP.Explorer
             {
                 // The failed folder is dropped from the back history so Back does not lead to it.
                 // The caller shows the message.
-                lastItem.Remove(fullPath);
+                backHistory.Remove(fullPath);
                 throw ex;
             }
         }
@@ -526,7 +526,7 @@ namespace Zalviria.RDP.Explorer
         {
             ToolTip tooltip = new ToolTip();
 
-            tooltip.SetToolTip(this.btnForword, "Forword");
+            tooltip.SetToolTip(this.btnForward, "Forword");
             tooltip.SetToolTip(this.btnBack, "Backword");
             tooltip.SetToolTip(this.btnRefresh, "Refresh");
             tooltip.SetToolTip(this.btnMenu, "Menu");
@@ -565,8 +565,8 @@ namespace Zalviria.RDP.Explorer
 
                 // Both histories must exist before SetListviewView and LoadFileFolder, which add
                 // to them.
-                lastItem = new List<string>();
-                nextItem = new List<string>();
+                backHistory = new List<string>();
+                forwardHistory = new List<string>();
 
                 // The view handler saves the view and lists txtPath right away. LoadFileFolder
                 // below clears and refills it.
@@ -582,7 +582,7 @@ namespace Zalviria.RDP.Explorer
                 LoadFileFolder();
 
                 // Seeds the back history with the start folder, so Back stops here.
-                lastItem.Add(txtPath.Text);
+                backHistory.Add(txtPath.Text);
 
                 lsvDetail.Select();
             }
@@ -599,11 +599,11 @@ namespace Zalviria.RDP.Explorer
                 // Backspace goes back and Enter opens the selected item, as the buttons do.
                 if (e.KeyCode == Keys.Back)
                 {
-                    picBack_Click(sender, e);
+                    btnBack_Click(sender, e);
                 }
                 if (e.KeyCode == Keys.Return)
                 {
-                    OpenFolder();
+                    OpenSelectedItem();
                 }
             }
             catch (Exception ex)
@@ -616,7 +616,7 @@ namespace Zalviria.RDP.Explorer
         {
             try
             {
-                OpenFolder();
+                OpenSelectedItem();
             }
             catch (Exception ex)
             {
@@ -624,7 +624,7 @@ namespace Zalviria.RDP.Explorer
             }
         }
 
-        private void picBack_Click(object sender, EventArgs e)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             try
             {
@@ -632,36 +632,36 @@ namespace Zalviria.RDP.Explorer
 
                 lsvDetail.Select();
 
-                DirectoryInfo direction = new DirectoryInfo(CurrentPath);
+                DirectoryInfo currentFolder = new DirectoryInfo(CurrentPath);
 
                 // With only the start folder recorded there is nothing to go back to.
-                if (lastItem.Count == 1) return;
+                if (backHistory.Count == 1) return;
 
                 // The second-to-last entry is the previous folder. The last one is dropped once it
                 // is shown.
-                int index = lastItem.Count - 2;
-                string str = lastItem[index];
-                DirectoryInfo info = new DirectoryInfo(str);
+                int index = backHistory.Count - 2;
+                string previousPath = backHistory[index];
+                DirectoryInfo info = new DirectoryInfo(previousPath);
 
                 if (info.GetFileSystemInfos().Length == 0)
                 {
                     lsvDetail.Items.Clear();
                     string currentPath;
-                    txtPath.Text = currentPath = str;
+                    txtPath.Text = currentPath = previousPath;
                     CurrentPath = currentPath;
-                    lastItem.Remove(lastItem[lastItem.Count - 1]);
+                    backHistory.Remove(backHistory[backHistory.Count - 1]);
                     return;
                 }
 
                 lsvDetail.Items.Clear();
                 AddFileFolder(info);
                 string currentPath2;
-                txtPath.Text = currentPath2 = str;
+                txtPath.Text = currentPath2 = previousPath;
                 CurrentPath = currentPath2;
 
-                lastItem.Remove(lastItem[lastItem.Count - 1]);
+                backHistory.Remove(backHistory[backHistory.Count - 1]);
                 // Selects the folder just left, so the user sees where they came from.
-                ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == direction.Name);
+                ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == currentFolder.Name);
                 if (item != null)
                 {
                     lsvDetail.Items[lsvDetail.Items.IndexOf(item)].Selected = true;
@@ -673,42 +673,42 @@ namespace Zalviria.RDP.Explorer
             }
         }
 
-        private void picForword_Click(object sender, EventArgs e)
+        private void btnForward_Click(object sender, EventArgs e)
         {
             try
             {
-                // With one entry in nextItem there is nothing ahead.
-                if (CurrentPath == string.Empty || nextItem.Count == 1) return;
+                // With one entry in forwardHistory there is nothing ahead.
+                if (CurrentPath == string.Empty || forwardHistory.Count == 1) return;
 
                 lsvDetail.Select();
 
-                DirectoryInfo last = new DirectoryInfo(CurrentPath);
+                DirectoryInfo currentFolder = new DirectoryInfo(CurrentPath);
 
-                if (!lastItem.Contains(CurrentPath))
+                if (!backHistory.Contains(CurrentPath))
                 {
-                    lastItem.Add(CurrentPath);
+                    backHistory.Add(CurrentPath);
                 }
 
-                // If CurrentPath is not in nextItem, IndexOf gives -1 and the first entry is
+                // If CurrentPath is not in forwardHistory, IndexOf gives -1 and the first entry is
                 // opened.
-                int index = nextItem.IndexOf(CurrentPath);
+                int index = forwardHistory.IndexOf(CurrentPath);
 
-                if (index == (nextItem.Count - 1)) return;
+                if (index == (forwardHistory.Count - 1)) return;
 
-                string str = nextItem[index + 1];
+                string nextPath = forwardHistory[index + 1];
 
-                DirectoryInfo info = new DirectoryInfo(str);
+                DirectoryInfo info = new DirectoryInfo(nextPath);
 
                 if (info.GetFileSystemInfos().Length == 0)
                 {
                     lsvDetail.Items.Clear();
                     string currentPath;
-                    txtPath.Text = currentPath = str;
+                    txtPath.Text = currentPath = nextPath;
                     CurrentPath = currentPath;
 
-                    if (!lastItem.Contains(str))
+                    if (!backHistory.Contains(nextPath))
                     {
-                        lastItem.Add(CurrentPath);
+                        backHistory.Add(CurrentPath);
                     }
                     return;
                 }
@@ -719,26 +719,26 @@ namespace Zalviria.RDP.Explorer
                     AddFileFolder(info);
 
                     string currentPath;
-                    txtPath.Text = currentPath = str;
+                    txtPath.Text = currentPath = nextPath;
                     CurrentPath = currentPath;
 
-                    if (!lastItem.Contains(str))
+                    if (!backHistory.Contains(nextPath))
                     {
-                        lastItem.Add(CurrentPath);
+                        backHistory.Add(CurrentPath);
                     }
                 }
 
                 // Preselects the next folder on the recorded path, so Enter or Forward continues
                 // along it.
-                if (CurrentPath != nextItem[nextItem.Count - 1])
+                if (CurrentPath != forwardHistory[forwardHistory.Count - 1])
                 {
-                    string str2 = nextItem[nextItem.IndexOf(CurrentPath) + 1];
+                    string followingPath = forwardHistory[forwardHistory.IndexOf(CurrentPath) + 1];
 
-                    DirectoryInfo info2 = new DirectoryInfo(str2);
+                    DirectoryInfo followingFolder = new DirectoryInfo(followingPath);
 
-                    if (info2 != null)
+                    if (followingFolder != null)
                     {
-                        ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == info2.Name);
+                        ListViewItem item = lsvDetail.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == followingFolder.Name);
 
                         if (item != null)
                         {
@@ -866,7 +866,7 @@ namespace Zalviria.RDP.Explorer
 
                 ListViewItem item = lsvDetail.SelectedItems[0];
 
-                OpenFolder();
+                OpenSelectedItem();
             }
             catch (Exception ex)
             {
@@ -881,12 +881,12 @@ namespace Zalviria.RDP.Explorer
                 if (lsvDetail.SelectedItems.Count == 0)
                 {
                     cmnuOpen.Visible = false;
-                    cmnuOpenSeprator.Visible = false;
+                    cmnuOpenSeparator.Visible = false;
                 }
                 else
                 {
                     cmnuOpen.Visible = true;
-                    cmnuOpenSeprator.Visible = true;
+                    cmnuOpenSeparator.Visible = true;
                 }
             }
             catch (Exception ex)

@@ -100,7 +100,7 @@ namespace Zalviria.RDP.Tests
                 // The folder just left is selected, not a sibling whose name begins with its name.
                 Assert.That(list.SelectedItems.Cast<ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "Docs" }));
 
-                Find<Button>(explorer, "btnForword").PerformClick();
+                Find<Button>(explorer, "btnForward").PerformClick();
                 Assert.That(path.Text, Is.EqualTo(root + "\\Docs"));
             }
         }
