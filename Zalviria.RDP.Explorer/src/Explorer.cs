@@ -56,7 +56,7 @@ namespace Zalviria.RDP.Explorer
 
              // Without a title the caption is the application title alone.
              if (string.IsNullOrWhiteSpace(title))
-                this.Text = string.Format("{0}", Properties.Resources.ApplicationTitle);
+                this.Text = Properties.Resources.ApplicationTitle;
             else
                 this.Text = string.Format("{0} - {1}", Properties.Resources.ApplicationTitle, title);
 
@@ -483,9 +483,8 @@ namespace Zalviria.RDP.Explorer
                             forwardHistory.Add(fullPath);
                         }
 
-                        string currentPath;
-                        txtPath.Text = currentPath = fullPath;
-                        CurrentPath = currentPath;
+                        txtPath.Text = fullPath;
+                        CurrentPath = fullPath;
                         return;
                     }
 
@@ -500,9 +499,8 @@ namespace Zalviria.RDP.Explorer
 
                     lsvDetail.Items.Clear();
                     AddFileFolder(info);
-                    string currentPath2;
-                    txtPath.Text = currentPath2 = fullPath;
-                    CurrentPath = currentPath2;
+                    txtPath.Text = fullPath;
+                    CurrentPath = fullPath;
                 }
             }
             catch (Exception ex)
@@ -646,18 +644,16 @@ namespace Zalviria.RDP.Explorer
                 if (info.GetFileSystemInfos().Length == 0)
                 {
                     lsvDetail.Items.Clear();
-                    string currentPath;
-                    txtPath.Text = currentPath = previousPath;
-                    CurrentPath = currentPath;
+                    txtPath.Text = previousPath;
+                    CurrentPath = previousPath;
                     backHistory.Remove(backHistory[backHistory.Count - 1]);
                     return;
                 }
 
                 lsvDetail.Items.Clear();
                 AddFileFolder(info);
-                string currentPath2;
-                txtPath.Text = currentPath2 = previousPath;
-                CurrentPath = currentPath2;
+                txtPath.Text = previousPath;
+                CurrentPath = previousPath;
 
                 backHistory.Remove(backHistory[backHistory.Count - 1]);
                 // Selects the folder just left, so the user sees where they came from.
@@ -702,9 +698,8 @@ namespace Zalviria.RDP.Explorer
                 if (info.GetFileSystemInfos().Length == 0)
                 {
                     lsvDetail.Items.Clear();
-                    string currentPath;
-                    txtPath.Text = currentPath = nextPath;
-                    CurrentPath = currentPath;
+                    txtPath.Text = nextPath;
+                    CurrentPath = nextPath;
 
                     if (!backHistory.Contains(nextPath))
                     {
@@ -718,9 +713,8 @@ namespace Zalviria.RDP.Explorer
 
                     AddFileFolder(info);
 
-                    string currentPath;
-                    txtPath.Text = currentPath = nextPath;
-                    CurrentPath = currentPath;
+                    txtPath.Text = nextPath;
+                    CurrentPath = nextPath;
 
                     if (!backHistory.Contains(nextPath))
                     {
@@ -864,7 +858,6 @@ namespace Zalviria.RDP.Explorer
             {
                 if (lsvDetail.SelectedItems.Count == 0) return;
 
-                ListViewItem item = lsvDetail.SelectedItems[0];
 
                 OpenSelectedItem();
             }
