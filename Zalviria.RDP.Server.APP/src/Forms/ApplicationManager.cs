@@ -97,15 +97,15 @@ namespace Zalviria.RDP.Server.APP.Forms
                 string controlPanel = Path.Combine(systemPath, Resources.ControlPanelExe);
 
                 //printer settings app
-                ERemoteApp printerSettignsApp = new ERemoteApp();
-                printerSettignsApp.Name = Resources.PrinterSettingsText;
-                printerSettignsApp.Display = Resources.PrinterSettingsText;
-                printerSettignsApp.Application = controlPanel;
-                printerSettignsApp.Arguments = Resources.ControlPanelArgForPrinterSettings;
-                printerSettignsApp.CustomIconName = Resources.PrinterSettingsIcon;
-                printerSettignsApp.IsInternal = true;
+                ERemoteApp printerSettingsApp = new ERemoteApp();
+                printerSettingsApp.Name = Resources.PrinterSettingsText;
+                printerSettingsApp.Display = Resources.PrinterSettingsText;
+                printerSettingsApp.Application = controlPanel;
+                printerSettingsApp.Arguments = Resources.ControlPanelArgForPrinterSettings;
+                printerSettingsApp.CustomIconName = Resources.PrinterSettingsIcon;
+                printerSettingsApp.IsInternal = true;
 
-                defaultApps.Add(printerSettignsApp);
+                defaultApps.Add(printerSettingsApp);
 
                 //regional settings app
                 ERemoteApp regionalSettingsApp = new ERemoteApp();
@@ -195,9 +195,9 @@ namespace Zalviria.RDP.Server.APP.Forms
                 }
                 else
                 {
-                    int nGraceInDays = -1;
+                    int graceInDays = -1;
 
-                    if (!int.TryParse(this.txtLoginRestrictionGrace.Text.Trim(), out nGraceInDays))
+                    if (!int.TryParse(this.txtLoginRestrictionGrace.Text.Trim(), out graceInDays))
                     {
                         this.ShowWarning(Resources.ValidationLoginRestrictionGraceNotValid);
                         this.tcRemoteData.SelectedTab = this.tpRemoteOptions;
@@ -363,7 +363,7 @@ namespace Zalviria.RDP.Server.APP.Forms
                 trvApps.Refresh();
 
             //now assign original properties 
-            KeyValuePair<ERemoteApp, ERemoteApp> pair;
+            KeyValuePair<ERemoteApp, ERemoteApp> appPair;
             // Each app node's Tag is a pair: Key is the object as loaded, and Value is an editable
             // clone or saved copy. Setting Value back to null discards any grid edits, and the
             // next read clones Key again.
@@ -374,8 +374,8 @@ namespace Zalviria.RDP.Server.APP.Forms
                 {
                     // Only the direct children of the root are visited, which matches how
                     // LoadRemoteApps builds a flat, single-level tree.
-                    pair = (KeyValuePair<ERemoteApp, ERemoteApp>)memberNode.Tag;
-                    memberNode.Tag = new KeyValuePair<ERemoteApp, ERemoteApp>(pair.Key, null);
+                    appPair = (KeyValuePair<ERemoteApp, ERemoteApp>)memberNode.Tag;
+                    memberNode.Tag = new KeyValuePair<ERemoteApp, ERemoteApp>(appPair.Key, null);
                 }
             }
 
@@ -390,14 +390,14 @@ namespace Zalviria.RDP.Server.APP.Forms
                 trvDirs.Refresh();
 
             //now assign original properties 
-            KeyValuePair<ERemoteDir, ERemoteDir> pair1;
+            KeyValuePair<ERemoteDir, ERemoteDir> dirPair;
             if ((trvDirs.Nodes.Count > 0))
             {
                 TreeNodeCollection memberNodes = trvDirs.Nodes[0].Nodes;
                 foreach (TreeNode memberNode in memberNodes)
                 {
-                    pair1 = (KeyValuePair<ERemoteDir, ERemoteDir>)memberNode.Tag;
-                    memberNode.Tag = new KeyValuePair<ERemoteDir, ERemoteDir>(pair1.Key, null);
+                    dirPair = (KeyValuePair<ERemoteDir, ERemoteDir>)memberNode.Tag;
+                    memberNode.Tag = new KeyValuePair<ERemoteDir, ERemoteDir>(dirPair.Key, null);
                 }
             }
 
@@ -564,12 +564,12 @@ namespace Zalviria.RDP.Server.APP.Forms
         /// </summary>
         private IList<ERemoteDir> GetSelectedDirs()
         {
-            IList<ERemoteDir> appDirs = new List<ERemoteDir>();
+            IList<ERemoteDir> dirs = new List<ERemoteDir>();
 
             IList<TreeNode> nodes = trvDirs.CheckedNodes;
 
             if (nodes == null)
-                return appDirs;
+                return dirs;
 
             KeyValuePair<ERemoteDir, ERemoteDir> dirPair;
 
@@ -586,17 +586,17 @@ namespace Zalviria.RDP.Server.APP.Forms
                         if (dirPair.Value == null)
                         {
                             ERemoteDir dir = WinUtility.DeepClone<ERemoteDir>(dirPair.Key);
-                            appDirs.Add(dir);
+                            dirs.Add(dir);
                         }
                         else
                         {
-                            appDirs.Add(dirPair.Value);
+                            dirs.Add(dirPair.Value);
                         }
                     }
                 }
             }
 
-            return appDirs;
+            return dirs;
         }
 
         /// <summary>
@@ -897,14 +897,14 @@ namespace Zalviria.RDP.Server.APP.Forms
                 foreach (string group in groups)
                 {
                     //load group node
-                    groupNode = rootNode.Nodes.Add(@group, @group);
+                    groupNode = rootNode.Nodes.Add(group, group);
                     // Image indices follow imageListUsers: 0 is the root, 1 is a group and 2 is a
                     // user.
                     groupNode.ImageIndex = groupNode.SelectedImageIndex = 1;
                     users = null;
 
                     //get users and load users nodes
-                    users = bal.List(new List<string>() { @group }, true);
+                    users = bal.List(new List<string>() { group }, true);
                     foreach (ERemoteUser user in users)
                     {
                         userNode = groupNode.Nodes.Add(user.Name, user.Name);
@@ -1172,17 +1172,17 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                string currentNode = (this.trvUsers.SelectedNode == null) ? string.Empty : this.trvUsers.SelectedNode.Name;
+                string selectedNodeName = (this.trvUsers.SelectedNode == null) ? string.Empty : this.trvUsers.SelectedNode.Name;
 
                 //refresh remote users
                 this.LoadRemoteUsers();
 
                 //reselect selected node
-                if (!string.IsNullOrWhiteSpace(currentNode))
+                if (!string.IsNullOrWhiteSpace(selectedNodeName))
                 {
                     // Find searches all levels. A name that no longer exists gives null, which
                     // clears the selection.
-                    this.trvUsers.SelectedNode = this.trvUsers.Nodes.Find(currentNode, true).FirstOrDefault();
+                    this.trvUsers.SelectedNode = this.trvUsers.Nodes.Find(selectedNodeName, true).FirstOrDefault();
                 }
             }
             catch (BusinessException bex)
@@ -1234,24 +1234,24 @@ namespace Zalviria.RDP.Server.APP.Forms
                 this.Cursor = Cursors.WaitCursor;
 
                 //keep current state
-                string currentNode = (this.trvApps.SelectedNode == null) ? string.Empty : this.trvApps.SelectedNode.Name;
-                IEnumerable<string> currentCheckedNode = this.trvApps.CheckedNodes.Select(t => t.Name);
+                string selectedNodeName = (this.trvApps.SelectedNode == null) ? string.Empty : this.trvApps.SelectedNode.Name;
+                IEnumerable<string> checkedNodeNames = this.trvApps.CheckedNodes.Select(t => t.Name);
 
                 //refresh remote apps
                 this.LoadRemoteApps();
 
                 //reselect selected node
-                if (!string.IsNullOrWhiteSpace(currentNode))
+                if (!string.IsNullOrWhiteSpace(selectedNodeName))
                 {
                     //reselect node
-                    this.trvApps.SelectedNode = this.trvApps.Nodes.Find(currentNode, true).FirstOrDefault();
+                    this.trvApps.SelectedNode = this.trvApps.Nodes.Find(selectedNodeName, true).FirstOrDefault();
                     //populate original value in treenode tag
                     this.SetPropertyObject<ERemoteApp>(this.pgApp, this.trvApps.SelectedNode);
                 }
 
                 //reselect checked nodes
                 TreeNode node;
-                foreach (string nodeName in currentCheckedNode)
+                foreach (string nodeName in checkedNodeNames)
                 {
                     node = this.trvApps.Nodes.Find(nodeName, true).FirstOrDefault();
                     if (node != null)
@@ -1303,24 +1303,24 @@ namespace Zalviria.RDP.Server.APP.Forms
                 this.Cursor = Cursors.WaitCursor;
 
                 //keep current state
-                string currentNode = (this.trvDirs.SelectedNode == null) ? string.Empty : this.trvDirs.SelectedNode.Name;
-                IEnumerable<string> currentCheckedNode = this.trvDirs.CheckedNodes.Select(t => t.Name);
+                string selectedNodeName = (this.trvDirs.SelectedNode == null) ? string.Empty : this.trvDirs.SelectedNode.Name;
+                IEnumerable<string> checkedNodeNames = this.trvDirs.CheckedNodes.Select(t => t.Name);
 
                 //refresh remote dirs
                 this.LoadRemoteDirs();
 
                 //reselect selected node
-                if (!string.IsNullOrWhiteSpace(currentNode))
+                if (!string.IsNullOrWhiteSpace(selectedNodeName))
                 {
                     //reselect node
-                    this.trvDirs.SelectedNode = this.trvDirs.Nodes.Find(currentNode, true).FirstOrDefault();
+                    this.trvDirs.SelectedNode = this.trvDirs.Nodes.Find(selectedNodeName, true).FirstOrDefault();
                     //populate original value in treenode tag
                     this.SetPropertyObject<ERemoteDir>(this.pgDir, this.trvDirs.SelectedNode);
                 }
 
                 //reselect checked nodes
                 TreeNode node;
-                foreach (string nodeName in currentCheckedNode)
+                foreach (string nodeName in checkedNodeNames)
                 {
                     node = this.trvDirs.Nodes.Find(nodeName, true).FirstOrDefault();
                     if (node != null)
@@ -2115,7 +2115,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         /// Every key is swallowed, which makes the guide text read-only while still allowing
         /// selection.
         /// </summary>
-        private void textBox_KeyDown(object sender, KeyEventArgs e)
+        private void txtConfigurationGuide_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -2673,7 +2673,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.ImageList imageListUsers;
         private System.Windows.Forms.ToolStripMenuItem mnuManageRemoteApps;
         private System.Windows.Forms.ToolStripMenuItem mnuManageRemoteUsers;
-        private System.Windows.Forms.SplitContainer splitContainer2;
+        private System.Windows.Forms.SplitContainer scRemoteUsers;
         private Zalviria.Win.Core.Controls.TreeViewEx trvUsers;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.CheckBox chkAllowWindowsRestart;
@@ -2735,7 +2735,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.WebBrowser wbProductInsight;
         private System.Windows.Forms.ToolStripMenuItem mnuActivateOffline;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer scRemoteUserSettings;
         private System.Windows.Forms.Panel pnlAdvertisement;
         private System.Windows.Forms.WebBrowser wbAdvertisement;
         private Zalviria.Win.Core.Controls.TabControlEx tcRemoteUsers;
@@ -2744,7 +2744,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.TabPage tpRemoteApplications;
         private System.Windows.Forms.TabPage tpRemoteDirectories;
         private System.Windows.Forms.TabPage tpRemoteOptions;
-        private System.Windows.Forms.SplitContainer splitContainer3;
+        private System.Windows.Forms.SplitContainer scRemoteData;
         private System.Windows.Forms.GroupBox grpAccessRestriction;
         private System.Windows.Forms.CheckBox chkShowWindowsDrives;
         private System.Windows.Forms.GroupBox grpAdvanced;
@@ -2754,7 +2754,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.Label lblInitialProgram;
         private Zalviria.Win.Core.Controls.TextBoxEx txtAccessAllowedToMachine;
         private System.Windows.Forms.DateTimePicker dtpAccessAllowedTill;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblAccessAllowedTill;
         private System.Windows.Forms.DateTimePicker dtpAccessAllowedFrom;
         private System.Windows.Forms.CheckBox chkTimeLimitation;
         private System.Windows.Forms.CheckBox chkMachineLimitation;
@@ -2771,9 +2771,9 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.ToolStripMenuItem cmnuRefreshRemoteDirs;
         private System.Windows.Forms.ToolStripMenuItem mnuDatabaseSetup;
         private System.Windows.Forms.PropertyGrid pgApp;
-        private System.Windows.Forms.SplitContainer splitContainer4;
+        private System.Windows.Forms.SplitContainer scRemoteApplications;
         private Zalviria.Win.Core.Controls.TreeViewEx trvApps;
-        private System.Windows.Forms.SplitContainer splitContainer5;
+        private System.Windows.Forms.SplitContainer scRemoteDirectories;
         private System.Windows.Forms.PropertyGrid pgDir;
         private System.Windows.Forms.CheckBox chkShowLogoffWarning;
         private System.Windows.Forms.TextBox txtTaskbarPosition;
@@ -2842,19 +2842,19 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.trvConfigurationGuide = new Zalviria.Win.Core.Controls.TreeViewEx();
             this.txtConfigurationGuide = new System.Windows.Forms.TextBox();
             this.tpRemoteUserSettings = new System.Windows.Forms.TabPage();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
+            this.scRemoteUserSettings = new System.Windows.Forms.SplitContainer();
+            this.scRemoteUsers = new System.Windows.Forms.SplitContainer();
             this.tcRemoteUsers = new Zalviria.Win.Core.Controls.TabControlEx();
             this.tpRemoteUser = new System.Windows.Forms.TabPage();
             this.trvUsers = new Zalviria.Win.Core.Controls.TreeViewEx();
-            this.splitContainer3 = new System.Windows.Forms.SplitContainer();
+            this.scRemoteData = new System.Windows.Forms.SplitContainer();
             this.tcRemoteData = new Zalviria.Win.Core.Controls.TabControlEx();
             this.tpRemoteApplications = new System.Windows.Forms.TabPage();
-            this.splitContainer4 = new System.Windows.Forms.SplitContainer();
+            this.scRemoteApplications = new System.Windows.Forms.SplitContainer();
             this.trvApps = new Zalviria.Win.Core.Controls.TreeViewEx();
             this.pgApp = new System.Windows.Forms.PropertyGrid();
             this.tpRemoteDirectories = new System.Windows.Forms.TabPage();
-            this.splitContainer5 = new System.Windows.Forms.SplitContainer();
+            this.scRemoteDirectories = new System.Windows.Forms.SplitContainer();
             this.trvDirs = new Zalviria.Win.Core.Controls.TreeViewEx();
             this.contextMenuStripDirs = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmnuManageRemoteDirs = new System.Windows.Forms.ToolStripMenuItem();
@@ -2880,7 +2880,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.chkMachineLimitation = new System.Windows.Forms.CheckBox();
             this.chkTimeLimitation = new System.Windows.Forms.CheckBox();
             this.dtpAccessAllowedTill = new System.Windows.Forms.DateTimePicker();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblAccessAllowedTill = new System.Windows.Forms.Label();
             this.dtpAccessAllowedFrom = new System.Windows.Forms.DateTimePicker();
             this.txtAccessAllowedToMachine = new Zalviria.Win.Core.Controls.TextBoxEx();
             this.grpDesktopAndDrives = new System.Windows.Forms.GroupBox();
@@ -2967,31 +2967,31 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.scConfigurationGuide.Panel2.SuspendLayout();
             this.scConfigurationGuide.SuspendLayout();
             this.tpRemoteUserSettings.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).BeginInit();
-            this.splitContainer2.Panel1.SuspendLayout();
-            this.splitContainer2.Panel2.SuspendLayout();
-            this.splitContainer2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteUserSettings)).BeginInit();
+            this.scRemoteUserSettings.Panel1.SuspendLayout();
+            this.scRemoteUserSettings.Panel2.SuspendLayout();
+            this.scRemoteUserSettings.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteUsers)).BeginInit();
+            this.scRemoteUsers.Panel1.SuspendLayout();
+            this.scRemoteUsers.Panel2.SuspendLayout();
+            this.scRemoteUsers.SuspendLayout();
             this.tcRemoteUsers.SuspendLayout();
             this.tpRemoteUser.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).BeginInit();
-            this.splitContainer3.Panel1.SuspendLayout();
-            this.splitContainer3.Panel2.SuspendLayout();
-            this.splitContainer3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteData)).BeginInit();
+            this.scRemoteData.Panel1.SuspendLayout();
+            this.scRemoteData.Panel2.SuspendLayout();
+            this.scRemoteData.SuspendLayout();
             this.tcRemoteData.SuspendLayout();
             this.tpRemoteApplications.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer4)).BeginInit();
-            this.splitContainer4.Panel1.SuspendLayout();
-            this.splitContainer4.Panel2.SuspendLayout();
-            this.splitContainer4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteApplications)).BeginInit();
+            this.scRemoteApplications.Panel1.SuspendLayout();
+            this.scRemoteApplications.Panel2.SuspendLayout();
+            this.scRemoteApplications.SuspendLayout();
             this.tpRemoteDirectories.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).BeginInit();
-            this.splitContainer5.Panel1.SuspendLayout();
-            this.splitContainer5.Panel2.SuspendLayout();
-            this.splitContainer5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteDirectories)).BeginInit();
+            this.scRemoteDirectories.Panel1.SuspendLayout();
+            this.scRemoteDirectories.Panel2.SuspendLayout();
+            this.scRemoteDirectories.SuspendLayout();
             this.contextMenuStripDirs.SuspendLayout();
             this.tpRemoteOptions.SuspendLayout();
             this.grpAdvanced.SuspendLayout();
@@ -3221,11 +3221,11 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.txtConfigurationGuide.Size = new System.Drawing.Size(692, 570);
             this.txtConfigurationGuide.TabIndex = 0;
             this.txtConfigurationGuide.TabStop = false;
-            this.txtConfigurationGuide.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
+            this.txtConfigurationGuide.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtConfigurationGuide_KeyDown);
             // 
             // tpRemoteUserSettings
             // 
-            this.tpRemoteUserSettings.Controls.Add(this.splitContainer1);
+            this.tpRemoteUserSettings.Controls.Add(this.scRemoteUserSettings);
             this.tpRemoteUserSettings.Location = new System.Drawing.Point(4, 22);
             this.tpRemoteUserSettings.Name = "tpRemoteUserSettings";
             this.tpRemoteUserSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3234,45 +3234,45 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.tpRemoteUserSettings.Text = "Remote User Settings";
             this.tpRemoteUserSettings.UseVisualStyleBackColor = true;
             // 
-            // splitContainer1
+            // scRemoteUserSettings
             // 
-            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitContainer1.Location = new System.Drawing.Point(3, 3);
-            this.splitContainer1.Name = "splitContainer1";
+            this.scRemoteUserSettings.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scRemoteUserSettings.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scRemoteUserSettings.Location = new System.Drawing.Point(3, 3);
+            this.scRemoteUserSettings.Name = "scRemoteUserSettings";
             // 
-            // splitContainer1.Panel1
+            // scRemoteUserSettings.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.splitContainer2);
-            this.splitContainer1.Panel1MinSize = 800;
+            this.scRemoteUserSettings.Panel1.Controls.Add(this.scRemoteUsers);
+            this.scRemoteUserSettings.Panel1MinSize = 800;
             // 
-            // splitContainer1.Panel2
+            // scRemoteUserSettings.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.pnlAdvertisement);
-            this.splitContainer1.Panel2MinSize = 150;
-            this.splitContainer1.Size = new System.Drawing.Size(996, 570);
-            this.splitContainer1.SplitterDistance = 812;
-            this.splitContainer1.TabIndex = 3;
+            this.scRemoteUserSettings.Panel2.Controls.Add(this.pnlAdvertisement);
+            this.scRemoteUserSettings.Panel2MinSize = 150;
+            this.scRemoteUserSettings.Size = new System.Drawing.Size(996, 570);
+            this.scRemoteUserSettings.SplitterDistance = 812;
+            this.scRemoteUserSettings.TabIndex = 3;
             // 
-            // splitContainer2
+            // scRemoteUsers
             // 
-            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer2.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainer2.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer2.Name = "splitContainer2";
+            this.scRemoteUsers.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scRemoteUsers.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.scRemoteUsers.Location = new System.Drawing.Point(0, 0);
+            this.scRemoteUsers.Name = "scRemoteUsers";
             // 
-            // splitContainer2.Panel1
+            // scRemoteUsers.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.tcRemoteUsers);
-            this.splitContainer2.Panel1MinSize = 250;
+            this.scRemoteUsers.Panel1.Controls.Add(this.tcRemoteUsers);
+            this.scRemoteUsers.Panel1MinSize = 250;
             // 
-            // splitContainer2.Panel2
+            // scRemoteUsers.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.splitContainer3);
-            this.splitContainer2.Panel2MinSize = 375;
-            this.splitContainer2.Size = new System.Drawing.Size(812, 570);
-            this.splitContainer2.SplitterDistance = 301;
-            this.splitContainer2.TabIndex = 1;
+            this.scRemoteUsers.Panel2.Controls.Add(this.scRemoteData);
+            this.scRemoteUsers.Panel2MinSize = 375;
+            this.scRemoteUsers.Size = new System.Drawing.Size(812, 570);
+            this.scRemoteUsers.SplitterDistance = 301;
+            this.scRemoteUsers.TabIndex = 1;
             // 
             // tcRemoteUsers
             // 
@@ -3312,29 +3312,29 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.trvUsers.KeyDown += new System.Windows.Forms.KeyEventHandler(this.trvUsers_KeyDown);
             this.trvUsers.MouseUp += new System.Windows.Forms.MouseEventHandler(this.trvUsers_MouseUp);
             // 
-            // splitContainer3
+            // scRemoteData
             // 
-            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer3.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitContainer3.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer3.Name = "splitContainer3";
-            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.scRemoteData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scRemoteData.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scRemoteData.Location = new System.Drawing.Point(0, 0);
+            this.scRemoteData.Name = "scRemoteData";
+            this.scRemoteData.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer3.Panel1
+            // scRemoteData.Panel1
             // 
-            this.splitContainer3.Panel1.Controls.Add(this.tcRemoteData);
-            this.splitContainer3.Panel1MinSize = 400;
+            this.scRemoteData.Panel1.Controls.Add(this.tcRemoteData);
+            this.scRemoteData.Panel1MinSize = 400;
             // 
-            // splitContainer3.Panel2
+            // scRemoteData.Panel2
             // 
-            this.splitContainer3.Panel2.Controls.Add(this.btnSave);
-            this.splitContainer3.Panel2.Controls.Add(this.btnReset);
-            this.splitContainer3.Panel2.Controls.Add(this.btnDelete);
-            this.splitContainer3.Panel2MinSize = 30;
-            this.splitContainer3.Size = new System.Drawing.Size(507, 570);
-            this.splitContainer3.SplitterDistance = 533;
-            this.splitContainer3.TabIndex = 8;
-            this.splitContainer3.TabStop = false;
+            this.scRemoteData.Panel2.Controls.Add(this.btnSave);
+            this.scRemoteData.Panel2.Controls.Add(this.btnReset);
+            this.scRemoteData.Panel2.Controls.Add(this.btnDelete);
+            this.scRemoteData.Panel2MinSize = 30;
+            this.scRemoteData.Size = new System.Drawing.Size(507, 570);
+            this.scRemoteData.SplitterDistance = 533;
+            this.scRemoteData.TabIndex = 8;
+            this.scRemoteData.TabStop = false;
             // 
             // tcRemoteData
             // 
@@ -3350,7 +3350,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             // 
             // tpRemoteApplications
             // 
-            this.tpRemoteApplications.Controls.Add(this.splitContainer4);
+            this.tpRemoteApplications.Controls.Add(this.scRemoteApplications);
             this.tpRemoteApplications.Location = new System.Drawing.Point(4, 22);
             this.tpRemoteApplications.Name = "tpRemoteApplications";
             this.tpRemoteApplications.Padding = new System.Windows.Forms.Padding(3);
@@ -3359,25 +3359,25 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.tpRemoteApplications.Text = "Remote Applications";
             this.tpRemoteApplications.UseVisualStyleBackColor = true;
             // 
-            // splitContainer4
+            // scRemoteApplications
             // 
-            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer4.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitContainer4.Location = new System.Drawing.Point(3, 3);
-            this.splitContainer4.Name = "splitContainer4";
+            this.scRemoteApplications.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scRemoteApplications.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scRemoteApplications.Location = new System.Drawing.Point(3, 3);
+            this.scRemoteApplications.Name = "scRemoteApplications";
             // 
-            // splitContainer4.Panel1
+            // scRemoteApplications.Panel1
             // 
-            this.splitContainer4.Panel1.Controls.Add(this.trvApps);
-            this.splitContainer4.Panel1MinSize = 225;
+            this.scRemoteApplications.Panel1.Controls.Add(this.trvApps);
+            this.scRemoteApplications.Panel1MinSize = 225;
             // 
-            // splitContainer4.Panel2
+            // scRemoteApplications.Panel2
             // 
-            this.splitContainer4.Panel2.Controls.Add(this.pgApp);
-            this.splitContainer4.Panel2MinSize = 250;
-            this.splitContainer4.Size = new System.Drawing.Size(493, 501);
-            this.splitContainer4.SplitterDistance = 225;
-            this.splitContainer4.TabIndex = 0;
+            this.scRemoteApplications.Panel2.Controls.Add(this.pgApp);
+            this.scRemoteApplications.Panel2MinSize = 250;
+            this.scRemoteApplications.Size = new System.Drawing.Size(493, 501);
+            this.scRemoteApplications.SplitterDistance = 225;
+            this.scRemoteApplications.TabIndex = 0;
             // 
             // trvApps
             // 
@@ -3408,7 +3408,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             // 
             // tpRemoteDirectories
             // 
-            this.tpRemoteDirectories.Controls.Add(this.splitContainer5);
+            this.tpRemoteDirectories.Controls.Add(this.scRemoteDirectories);
             this.tpRemoteDirectories.Location = new System.Drawing.Point(4, 22);
             this.tpRemoteDirectories.Name = "tpRemoteDirectories";
             this.tpRemoteDirectories.Padding = new System.Windows.Forms.Padding(3);
@@ -3417,25 +3417,25 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.tpRemoteDirectories.Text = "Remote Directories";
             this.tpRemoteDirectories.UseVisualStyleBackColor = true;
             // 
-            // splitContainer5
+            // scRemoteDirectories
             // 
-            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer5.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitContainer5.Location = new System.Drawing.Point(3, 3);
-            this.splitContainer5.Name = "splitContainer5";
+            this.scRemoteDirectories.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scRemoteDirectories.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scRemoteDirectories.Location = new System.Drawing.Point(3, 3);
+            this.scRemoteDirectories.Name = "scRemoteDirectories";
             // 
-            // splitContainer5.Panel1
+            // scRemoteDirectories.Panel1
             // 
-            this.splitContainer5.Panel1.Controls.Add(this.trvDirs);
-            this.splitContainer5.Panel1MinSize = 225;
+            this.scRemoteDirectories.Panel1.Controls.Add(this.trvDirs);
+            this.scRemoteDirectories.Panel1MinSize = 225;
             // 
-            // splitContainer5.Panel2
+            // scRemoteDirectories.Panel2
             // 
-            this.splitContainer5.Panel2.Controls.Add(this.pgDir);
-            this.splitContainer5.Panel2MinSize = 250;
-            this.splitContainer5.Size = new System.Drawing.Size(493, 501);
-            this.splitContainer5.SplitterDistance = 225;
-            this.splitContainer5.TabIndex = 1;
+            this.scRemoteDirectories.Panel2.Controls.Add(this.pgDir);
+            this.scRemoteDirectories.Panel2MinSize = 250;
+            this.scRemoteDirectories.Size = new System.Drawing.Size(493, 501);
+            this.scRemoteDirectories.SplitterDistance = 225;
+            this.scRemoteDirectories.TabIndex = 1;
             // 
             // trvDirs
             // 
@@ -3610,7 +3610,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.grpAccessRestriction.Controls.Add(this.chkMachineLimitation);
             this.grpAccessRestriction.Controls.Add(this.chkTimeLimitation);
             this.grpAccessRestriction.Controls.Add(this.dtpAccessAllowedTill);
-            this.grpAccessRestriction.Controls.Add(this.label3);
+            this.grpAccessRestriction.Controls.Add(this.lblAccessAllowedTill);
             this.grpAccessRestriction.Controls.Add(this.dtpAccessAllowedFrom);
             this.grpAccessRestriction.Controls.Add(this.txtAccessAllowedToMachine);
             this.grpAccessRestriction.Dock = System.Windows.Forms.DockStyle.Top;
@@ -3705,14 +3705,14 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.dtpAccessAllowedTill.TabIndex = 3;
             this.dtpAccessAllowedTill.Value = new System.DateTime(2013, 1, 3, 18, 0, 0, 0);
             // 
-            // label3
+            // lblAccessAllowedTill
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(316, 35);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(16, 13);
-            this.label3.TabIndex = 2;
-            this.label3.Text = "to";
+            this.lblAccessAllowedTill.AutoSize = true;
+            this.lblAccessAllowedTill.Location = new System.Drawing.Point(316, 35);
+            this.lblAccessAllowedTill.Name = "lblAccessAllowedTill";
+            this.lblAccessAllowedTill.Size = new System.Drawing.Size(16, 13);
+            this.lblAccessAllowedTill.TabIndex = 2;
+            this.lblAccessAllowedTill.Text = "to";
             // 
             // dtpAccessAllowedFrom
             // 
@@ -4376,31 +4376,31 @@ namespace Zalviria.RDP.Server.APP.Forms
             ((System.ComponentModel.ISupportInitialize)(this.scConfigurationGuide)).EndInit();
             this.scConfigurationGuide.ResumeLayout(false);
             this.tpRemoteUserSettings.ResumeLayout(false);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
-            this.splitContainer1.ResumeLayout(false);
-            this.splitContainer2.Panel1.ResumeLayout(false);
-            this.splitContainer2.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).EndInit();
-            this.splitContainer2.ResumeLayout(false);
+            this.scRemoteUserSettings.Panel1.ResumeLayout(false);
+            this.scRemoteUserSettings.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteUserSettings)).EndInit();
+            this.scRemoteUserSettings.ResumeLayout(false);
+            this.scRemoteUsers.Panel1.ResumeLayout(false);
+            this.scRemoteUsers.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteUsers)).EndInit();
+            this.scRemoteUsers.ResumeLayout(false);
             this.tcRemoteUsers.ResumeLayout(false);
             this.tpRemoteUser.ResumeLayout(false);
-            this.splitContainer3.Panel1.ResumeLayout(false);
-            this.splitContainer3.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer3)).EndInit();
-            this.splitContainer3.ResumeLayout(false);
+            this.scRemoteData.Panel1.ResumeLayout(false);
+            this.scRemoteData.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteData)).EndInit();
+            this.scRemoteData.ResumeLayout(false);
             this.tcRemoteData.ResumeLayout(false);
             this.tpRemoteApplications.ResumeLayout(false);
-            this.splitContainer4.Panel1.ResumeLayout(false);
-            this.splitContainer4.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer4)).EndInit();
-            this.splitContainer4.ResumeLayout(false);
+            this.scRemoteApplications.Panel1.ResumeLayout(false);
+            this.scRemoteApplications.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteApplications)).EndInit();
+            this.scRemoteApplications.ResumeLayout(false);
             this.tpRemoteDirectories.ResumeLayout(false);
-            this.splitContainer5.Panel1.ResumeLayout(false);
-            this.splitContainer5.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer5)).EndInit();
-            this.splitContainer5.ResumeLayout(false);
+            this.scRemoteDirectories.Panel1.ResumeLayout(false);
+            this.scRemoteDirectories.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scRemoteDirectories)).EndInit();
+            this.scRemoteDirectories.ResumeLayout(false);
             this.contextMenuStripDirs.ResumeLayout(false);
             this.tpRemoteOptions.ResumeLayout(false);
             this.tpRemoteOptions.PerformLayout();
@@ -4420,7 +4420,7 @@ namespace Zalviria.RDP.Server.APP.Forms
 
         }
 
-        #endregion Designer generated code
+        #endregion
 
     }
 }

@@ -36,7 +36,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             imageList = new System.Windows.Forms.ImageList(components);
             btnSave = new System.Windows.Forms.Button();
             btnClose = new System.Windows.Forms.Button();
-            splitContainer1 = new System.Windows.Forms.SplitContainer();
+            scMain = new System.Windows.Forms.SplitContainer();
             tcOptions = new System.Windows.Forms.TabControl();
             tpGeneral = new System.Windows.Forms.TabPage();
             cmbUserManagementServer = new System.Windows.Forms.ComboBox();
@@ -58,10 +58,10 @@ namespace Zalviria.RDP.Server.APP.Forms
             txtApplicationInstances = new System.Windows.Forms.TextBox();
             lblApplicationInstances = new System.Windows.Forms.Label();
             btnSaveAndClose = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize) (splitContainer1)).BeginInit();
-            splitContainer1.Panel1.SuspendLayout();
-            splitContainer1.Panel2.SuspendLayout();
-            splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize) (scMain)).BeginInit();
+            scMain.Panel1.SuspendLayout();
+            scMain.Panel2.SuspendLayout();
+            scMain.SuspendLayout();
             tcOptions.SuspendLayout();
             tpGeneral.SuspendLayout();
             tpGroups.SuspendLayout();
@@ -96,28 +96,28 @@ namespace Zalviria.RDP.Server.APP.Forms
             btnClose.Text = "&Close";
             btnClose.UseVisualStyleBackColor = true;
             // 
-            // splitContainer1
+            // scMain
             // 
-            splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            splitContainer1.Location = new System.Drawing.Point(5, 5);
-            splitContainer1.Name = "splitContainer1";
-            splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            scMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            scMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            scMain.Location = new System.Drawing.Point(5, 5);
+            scMain.Name = "scMain";
+            scMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer1.Panel1
+            // scMain.Panel1
             // 
-            splitContainer1.Panel1.Controls.Add(tcOptions);
+            scMain.Panel1.Controls.Add(tcOptions);
             // 
-            // splitContainer1.Panel2
+            // scMain.Panel2
             // 
-            splitContainer1.Panel2.Controls.Add(btnSaveAndClose);
-            splitContainer1.Panel2.Controls.Add(btnClose);
-            splitContainer1.Panel2.Controls.Add(btnSave);
-            splitContainer1.Panel2MinSize = 30;
-            splitContainer1.Size = new System.Drawing.Size(484, 408);
-            splitContainer1.SplitterDistance = 374;
-            splitContainer1.TabIndex = 1;
-            splitContainer1.TabStop = false;
+            scMain.Panel2.Controls.Add(btnSaveAndClose);
+            scMain.Panel2.Controls.Add(btnClose);
+            scMain.Panel2.Controls.Add(btnSave);
+            scMain.Panel2MinSize = 30;
+            scMain.Size = new System.Drawing.Size(484, 408);
+            scMain.SplitterDistance = 374;
+            scMain.TabIndex = 1;
+            scMain.TabStop = false;
             // 
             // tcOptions
             // 
@@ -331,7 +331,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             CancelButton = btnClose;
             ClientSize = new System.Drawing.Size(494, 418);
-            Controls.Add(splitContainer1);
+            Controls.Add(scMain);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             Icon = ((System.Drawing.Icon) (resources.GetObject("$this.Icon")));
             MaximizeBox = false;
@@ -343,10 +343,10 @@ namespace Zalviria.RDP.Server.APP.Forms
             Text = "Options";
             Load += new System.EventHandler(ApplicationOptions_Load);
             Shown += new System.EventHandler(ApplicationOptions_Shown);
-            splitContainer1.Panel1.ResumeLayout(false);
-            splitContainer1.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize) (splitContainer1)).EndInit();
-            splitContainer1.ResumeLayout(false);
+            scMain.Panel1.ResumeLayout(false);
+            scMain.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize) (scMain)).EndInit();
+            scMain.ResumeLayout(false);
             tcOptions.ResumeLayout(false);
             tpGeneral.ResumeLayout(false);
             tpGeneral.PerformLayout();
@@ -359,7 +359,7 @@ namespace Zalviria.RDP.Server.APP.Forms
 
         #endregion
 
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer scMain;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.TabControl tcOptions;

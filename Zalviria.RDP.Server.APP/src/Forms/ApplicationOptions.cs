@@ -115,16 +115,16 @@ namespace Zalviria.RDP.Server.APP.Forms
         {
             EOptions data = null;
 
-            using (var bll = new BAL.ApplicationOptions())
+            using (var bal = new BAL.ApplicationOptions())
             {
-                data = bll.Load();
+                data = bal.Load();
 
                 cmbStartupPage.DisplayMember = Properties.Resources.FieldKey;
                 cmbStartupPage.ValueMember = Properties.Resources.FieldValue;
-                cmbStartupPage.DataSource = new BindingSource(bll.StartupPages, null);
-                cmbUserManagementServer.DataSource = bll.UserManagementSettings;
+                cmbStartupPage.DataSource = new BindingSource(bal.StartupPages, null);
+                cmbUserManagementServer.DataSource = bal.UserManagementSettings;
 
-                var groups = bll.GroupSettings;
+                var groups = bal.GroupSettings;
                 lvPreferredGroups.Items.Clear();
                 foreach (string group in groups)
                 {
@@ -148,10 +148,10 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 Text = string.Format("{0}", Properties.Resources.ApplicationOptionsTitle);
             }
-            catch (BusinessException by)
+            catch (BusinessException bex)
             {
-                LogHelper.WriteLog(by);
-                ShowError(by);
+                LogHelper.WriteLog(bex);
+                ShowError(bex);
             }
             catch (Exception ex)
             {
@@ -171,10 +171,10 @@ namespace Zalviria.RDP.Server.APP.Forms
                 Cursor = Cursors.WaitCursor;
                 LoadData();
             }
-            catch (BusinessException by)
+            catch (BusinessException bex)
             {
-                LogHelper.WriteLog(by);
-                ShowError(by);
+                LogHelper.WriteLog(bex);
+                ShowError(bex);
             }
             catch (Exception ex)
             {
@@ -198,17 +198,17 @@ namespace Zalviria.RDP.Server.APP.Forms
                 if (!ValidateData()) return;
                 EOptions data = GetData();
 
-                using (var bll = new BAL.ApplicationOptions())
+                using (var bal = new BAL.ApplicationOptions())
                 {
-                    bll.Save(data);
+                    bal.Save(data);
                 }
 
                 ShowInformation(Properties.Resources.ApplicationOptionsSavedSuccessfully);
             }
-            catch (BusinessException by)
+            catch (BusinessException bex)
             {
-                LogHelper.WriteLog(by);
-                ShowError(by);
+                LogHelper.WriteLog(bex);
+                ShowError(bex);
             }
             catch (Exception ex)
             {
@@ -232,17 +232,17 @@ namespace Zalviria.RDP.Server.APP.Forms
                 if (!ValidateData()) return;
                 EOptions data = GetData();
 
-                using (var bll = new BAL.ApplicationOptions())
+                using (var bal = new BAL.ApplicationOptions())
                 {
-                    bll.Save(data);
+                    bal.Save(data);
                 }
 
                 Close();
             }
-            catch (BusinessException by)
+            catch (BusinessException bex)
             {
-                LogHelper.WriteLog(by);
-                ShowError(by);
+                LogHelper.WriteLog(bex);
+                ShowError(bex);
             }
             catch (Exception ex)
             {

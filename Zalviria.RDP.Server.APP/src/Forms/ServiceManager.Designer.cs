@@ -16,57 +16,57 @@ namespace Zalviria.RDP.Server.APP.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.ListViewGroup listViewGroup1 = new System.Windows.Forms.ListViewGroup("Wcf Services", System.Windows.Forms.HorizontalAlignment.Left);
-            System.Windows.Forms.ListViewGroup listViewGroup2 = new System.Windows.Forms.ListViewGroup("Win Services", System.Windows.Forms.HorizontalAlignment.Left);
+            System.Windows.Forms.ListViewGroup lvgWcf = new System.Windows.Forms.ListViewGroup("Wcf Services", System.Windows.Forms.HorizontalAlignment.Left);
+            System.Windows.Forms.ListViewGroup lvgWin = new System.Windows.Forms.ListViewGroup("Win Services", System.Windows.Forms.HorizontalAlignment.Left);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ServiceManager));
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.scMain = new System.Windows.Forms.SplitContainer();
             this.lvServices = new Zalviria.Win.Core.Controls.ListViewEx();
             this.colName = new System.Windows.Forms.ColumnHeader();
             this.colUrl = new System.Windows.Forms.ColumnHeader();
             this.colStatus = new System.Windows.Forms.ColumnHeader();
             this.colType = new System.Windows.Forms.ColumnHeader();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStripServices = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmnuSelect = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuSelectAll = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuSelectToggle = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.cmnuRestartService = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.cmuRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmnuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.btnAdvanced = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnDiagnose = new System.Windows.Forms.Button();
             this.cmnuStartService = new System.Windows.Forms.ToolStripMenuItem();
             this.cmnuStopService = new System.Windows.Forms.ToolStripMenuItem();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.contextMenuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.scMain)).BeginInit();
+            this.scMain.Panel1.SuspendLayout();
+            this.scMain.Panel2.SuspendLayout();
+            this.scMain.SuspendLayout();
+            this.contextMenuStripServices.SuspendLayout();
             this.SuspendLayout();
             // 
-            // splitContainer1
+            // scMain
             // 
-            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.splitContainer1.Location = new System.Drawing.Point(5, 5);
-            this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.scMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+            this.scMain.Location = new System.Drawing.Point(5, 5);
+            this.scMain.Name = "scMain";
+            this.scMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer1.Panel1
+            // scMain.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.lvServices);
+            this.scMain.Panel1.Controls.Add(this.lvServices);
             // 
-            // splitContainer1.Panel2
+            // scMain.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.btnAdvanced);
-            this.splitContainer1.Panel2.Controls.Add(this.btnClose);
-            this.splitContainer1.Panel2.Controls.Add(this.btnDiagnose);
-            this.splitContainer1.Panel2MinSize = 30;
-            this.splitContainer1.Size = new System.Drawing.Size(574, 377);
-            this.splitContainer1.SplitterDistance = 343;
-            this.splitContainer1.TabIndex = 2;
-            this.splitContainer1.TabStop = false;
+            this.scMain.Panel2.Controls.Add(this.btnAdvanced);
+            this.scMain.Panel2.Controls.Add(this.btnClose);
+            this.scMain.Panel2.Controls.Add(this.btnDiagnose);
+            this.scMain.Panel2MinSize = 30;
+            this.scMain.Size = new System.Drawing.Size(574, 377);
+            this.scMain.SplitterDistance = 343;
+            this.scMain.TabIndex = 2;
+            this.scMain.TabStop = false;
             // 
             // lvServices
             // 
@@ -77,17 +77,17 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.colUrl,
             this.colStatus,
             this.colType});
-            this.lvServices.ContextMenuStrip = this.contextMenuStrip1;
+            this.lvServices.ContextMenuStrip = this.contextMenuStripServices;
             this.lvServices.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvServices.FullRowSelect = true;
             this.lvServices.GridLines = true;
-            listViewGroup1.Header = "Wcf Services";
-            listViewGroup1.Name = "lvgWcf";
-            listViewGroup2.Header = "Win Services";
-            listViewGroup2.Name = "lvgWin";
+            lvgWcf.Header = "Wcf Services";
+            lvgWcf.Name = "lvgWcf";
+            lvgWin.Header = "Win Services";
+            lvgWin.Name = "lvgWin";
             this.lvServices.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
-            listViewGroup1,
-            listViewGroup2});
+            lvgWcf,
+            lvgWin});
             this.lvServices.HideSelection = false;
             this.lvServices.Location = new System.Drawing.Point(0, 0);
             this.lvServices.MultiSelect = false;
@@ -117,18 +117,18 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.colType.Text = "Connected On";
             this.colType.Width = 0;
             // 
-            // contextMenuStrip1
+            // contextMenuStripServices
             // 
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextMenuStripServices.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cmnuSelect,
             this.toolStripSeparator1,
             this.cmnuStartService,
             this.cmnuStopService,
             this.cmnuRestartService,
             this.toolStripSeparator2,
-            this.cmuRefresh});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(153, 148);
+            this.cmnuRefresh});
+            this.contextMenuStripServices.Name = "contextMenuStripServices";
+            this.contextMenuStripServices.Size = new System.Drawing.Size(153, 148);
             // 
             // cmnuSelect
             // 
@@ -170,14 +170,14 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(149, 6);
             // 
-            // cmuRefresh
+            // cmnuRefresh
             // 
-            this.cmuRefresh.Image = global::Zalviria.RDP.Server.APP.Properties.Resources.Refresh;
-            this.cmuRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmuRefresh.Name = "cmuRefresh";
-            this.cmuRefresh.Size = new System.Drawing.Size(152, 22);
-            this.cmuRefresh.Text = "Refresh";
-            this.cmuRefresh.Click += new System.EventHandler(this.cmnuRefresh_Click);
+            this.cmnuRefresh.Image = global::Zalviria.RDP.Server.APP.Properties.Resources.Refresh;
+            this.cmnuRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cmnuRefresh.Name = "cmnuRefresh";
+            this.cmnuRefresh.Size = new System.Drawing.Size(152, 22);
+            this.cmnuRefresh.Text = "Refresh";
+            this.cmnuRefresh.Click += new System.EventHandler(this.cmnuRefresh_Click);
             // 
             // btnAdvanced
             // 
@@ -234,7 +234,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(584, 387);
-            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.scMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -246,18 +246,18 @@ namespace Zalviria.RDP.Server.APP.Forms
             this.Text = "Service Manager";
             this.Load += new System.EventHandler(this.ServiceManager_Load);
             this.Shown += new System.EventHandler(this.ServiceManager_Shown);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
-            this.splitContainer1.ResumeLayout(false);
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.scMain.Panel1.ResumeLayout(false);
+            this.scMain.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.scMain)).EndInit();
+            this.scMain.ResumeLayout(false);
+            this.contextMenuStripServices.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.SplitContainer scMain;
         private System.Windows.Forms.Button btnDiagnose;
         private System.Windows.Forms.Button btnClose;
         private Win.Core.Controls.ListViewEx lvServices;
@@ -265,10 +265,10 @@ namespace Zalviria.RDP.Server.APP.Forms
         private System.Windows.Forms.ColumnHeader colUrl;
         private System.Windows.Forms.ColumnHeader colStatus;
         private System.Windows.Forms.ColumnHeader colType;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripServices;
         private System.Windows.Forms.ToolStripMenuItem cmnuSelect;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem cmuRefresh;
+        private System.Windows.Forms.ToolStripMenuItem cmnuRefresh;
         private System.Windows.Forms.Button btnAdvanced;
         private System.Windows.Forms.ToolStripMenuItem cmnuSelectAll;
         private System.Windows.Forms.ToolStripMenuItem cmnuSelectToggle;

@@ -18,16 +18,16 @@ namespace Zalviria.RDP.Server.APP.Forms
     internal partial class ServiceManager : FormBase
     {
         #region Private Constants
-        private const string SERVICE_TYPE_PRINT = "Print Service";
+        private const string SERVICE_TYPE_DATA = "Print Service";
         private const string SERVICE_TYPE_SESSION = "Session Service";
         private const string STATUS_CHECKING = "Checking...";
         private const string STATUS_STARTING = "Starting...";
-        private const string STATUS_STOPING = "Stoping...";
+        private const string STATUS_STOPPING = "Stoping...";
         private const string STATUS_RESTARTING = "Restarting...";
         private const string STATUS_UP = "Up";
         private const string STATUS_DOWN = "Down";
-        private const string STATUS_NF = "Not Found";
-        private const string STATUS_NA = "Not Allowed";
+        private const string STATUS_NOT_FOUND = "Not Found";
+        private const string STATUS_NOT_ALLOWED = "Not Allowed";
         #endregion Private Constants
 
         #region Constructor & Destructor
@@ -58,7 +58,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         {
             switch (type)
             {
-                case SERVICE_TYPE_PRINT:
+                case SERVICE_TYPE_DATA:
                     ServiceHelper<IDataService>.Call(
                         new Action<IDataService>(service =>
                         {
@@ -77,18 +77,18 @@ namespace Zalviria.RDP.Server.APP.Forms
             // Check if it is a windows service
             try
             {
-                var s = WinUtility.ServiceStatus(item.Name);
+                var status = WinUtility.ServiceStatus(item.Name);
                 System.Threading.Thread.Sleep(1000);
                 // The "Started" text from WinUtility.ServiceStatus is the only value that counts
                 // as running. Any other returned value shows Down, and an exception, for example
                 // when the service name is not installed, shows Not Found.
-                if (s.Equals("Started"))
+                if (status.Equals("Started"))
                 {
                     // Check if it is a wcf service with url
                     try
                     {
                         // Column order set by LoadData: SubItems[1] is the URL, [2] the status,
-                        // [3] the type. Only the print service type gets a WCF ping; any other
+                        // [3] the type. Only the data service type gets a WCF ping; any other
                         // type returns without a call, so a started Windows service of that type
                         // is reported Up.
                         CheckServiceStatus(
@@ -115,7 +115,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 // The status is not repainted here with DoEvents, so it appears only when the next
                 // pump runs.
-                item.SubItems[2].Text = STATUS_NF;
+                item.SubItems[2].Text = STATUS_NOT_FOUND;
             }
         }
         /// <summary>
@@ -129,7 +129,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             lvServices.Items.Clear();
 
             // Add Wcf services
-            var MachineName = Environment.MachineName;
+            var machineName = Environment.MachineName;
             var item = lvServices.Items.Add(
                 Cache.Instance.DataServiceText);
             item.Name = Cache.Instance.DataServiceName;
@@ -140,9 +140,9 @@ namespace Zalviria.RDP.Server.APP.Forms
             // machine name.
             item.SubItems.AddRange(new string[]
                 {
-                    string.Format(Cache.Instance.DataServiceUrl, MachineName),
+                    string.Format(Cache.Instance.DataServiceUrl, machineName),
                     string.Empty,
-                    SERVICE_TYPE_PRINT
+                    SERVICE_TYPE_DATA
                 });
 
             // Add Non-wcf services
@@ -229,7 +229,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // Get the cuurent service selected either by checkbox or normal selection
+                // Get the current service selected either by checkbox or normal selection
                 IList<ListViewItem> items;
                 // Checked rows take priority over the single selected row. With neither present
                 // the handler returns early, and the finally block still resets the cursor. The
@@ -334,7 +334,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // Get the cuurent service selected either by checkbox or normal selection
+                // Get the current service selected either by checkbox or normal selection
                 IList<ListViewItem> items;
                 if (lvServices.CheckedItems.Count > 0)
                 {
@@ -358,7 +358,7 @@ namespace Zalviria.RDP.Server.APP.Forms
                     // controlled through the system console that opens from Advanced.
                     if (item.SubItems[3].Text.Equals(SERVICE_TYPE_SESSION))
                     {
-                        item.SubItems[2].Text = STATUS_NA;
+                        item.SubItems[2].Text = STATUS_NOT_ALLOWED;
                         Application.DoEvents();
                     }
                     else
@@ -408,7 +408,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // Get the cuurent service selected either by checkbox or normal selection
+                // Get the current service selected either by checkbox or normal selection
                 IList<ListViewItem> items;
                 if (lvServices.CheckedItems.Count > 0)
                 {
@@ -430,12 +430,12 @@ namespace Zalviria.RDP.Server.APP.Forms
                     item.Selected = true;
                     if (item.SubItems[3].Text.Equals(SERVICE_TYPE_SESSION))
                     {
-                        item.SubItems[2].Text = STATUS_NA;
+                        item.SubItems[2].Text = STATUS_NOT_ALLOWED;
                         Application.DoEvents();
                     }
                     else
                     {
-                        item.SubItems[2].Text = STATUS_STOPING;
+                        item.SubItems[2].Text = STATUS_STOPPING;
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(1000);
                         try
@@ -448,7 +448,7 @@ namespace Zalviria.RDP.Server.APP.Forms
                         }
                         catch
                         {
-                            item.SubItems[2].Text = STATUS_NF;
+                            item.SubItems[2].Text = STATUS_NOT_FOUND;
                         }
                     }
                 }
@@ -474,7 +474,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                // Get the cuurent service selected either by checkbox or normal selection
+                // Get the current service selected either by checkbox or normal selection
                 IList<ListViewItem> items;
                 if (lvServices.CheckedItems.Count > 0)
                 {
@@ -496,7 +496,7 @@ namespace Zalviria.RDP.Server.APP.Forms
                     item.Selected = true;
                     if (item.SubItems[3].Text.Equals(SERVICE_TYPE_SESSION))
                     {
-                        item.SubItems[2].Text = STATUS_NA;
+                        item.SubItems[2].Text = STATUS_NOT_ALLOWED;
                         Application.DoEvents();
                     }
                     else
