@@ -15,6 +15,7 @@ using Zalviria.RDP.Server.BAL;
 using Zalviria.RDP.Services.BAL;
 using Zalviria.RDP.Server.APP.Properties;
 using Zalviria.RDP.Server.Common.Caching;
+using Zalviria.RDP.Server.Common.Enumerations;
 using Zalviria.Win.Core.Controls.Forms;
 using ApplicationManagerBAL = Zalviria.RDP.Server.BAL.ApplicationManager;
 
@@ -367,7 +368,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             // Each app node's Tag is a pair: Key is the object as loaded, and Value is an editable
             // clone or saved copy. Setting Value back to null discards any grid edits, and the
             // next read clones Key again.
-            if ((trvApps.Nodes.Count > 0))
+            if (trvApps.Nodes.Count > 0)
             {
                 TreeNodeCollection memberNodes = trvApps.Nodes[0].Nodes;
                 foreach (TreeNode memberNode in memberNodes)
@@ -391,7 +392,7 @@ namespace Zalviria.RDP.Server.APP.Forms
 
             //now assign original properties 
             KeyValuePair<ERemoteDir, ERemoteDir> dirPair;
-            if ((trvDirs.Nodes.Count > 0))
+            if (trvDirs.Nodes.Count > 0)
             {
                 TreeNodeCollection memberNodes = trvDirs.Nodes[0].Nodes;
                 foreach (TreeNode memberNode in memberNodes)
@@ -542,15 +543,11 @@ namespace Zalviria.RDP.Server.APP.Forms
                 {
                     if (memberNode.Text.Equals(app.Name))
                     {
-                        TreeNode node = memberNode;
-                        if (node != null)
-                        {
-                            node.Checked = true;
-                            appPair = (KeyValuePair<ERemoteApp, ERemoteApp>)node.Tag;
-                            // The saved app becomes the pair's Value, so its stored properties,
-                            // rather than the defaults, appear in the grid and are saved again.
-                            node.Tag = new KeyValuePair<ERemoteApp, ERemoteApp>(appPair.Key, app);
-                        }
+                        memberNode.Checked = true;
+                        appPair = (KeyValuePair<ERemoteApp, ERemoteApp>)memberNode.Tag;
+                        // The saved app becomes the pair's Value, so its stored properties,
+                        // rather than the defaults, appear in the grid and are saved again.
+                        memberNode.Tag = new KeyValuePair<ERemoteApp, ERemoteApp>(appPair.Key, app);
                     }
                 }
             }
@@ -614,13 +611,9 @@ namespace Zalviria.RDP.Server.APP.Forms
                 {
                     if (memberNode.Text.Equals(dir.Name))
                     {
-                        TreeNode node = memberNode;
-                        if (node != null)
-                        {
-                            node.Checked = true;
-                            dirPair = (KeyValuePair<ERemoteDir, ERemoteDir>)node.Tag;
-                            node.Tag = new KeyValuePair<ERemoteDir, ERemoteDir>(dirPair.Key, dir);
-                        }
+                        memberNode.Checked = true;
+                        dirPair = (KeyValuePair<ERemoteDir, ERemoteDir>)memberNode.Tag;
+                        memberNode.Tag = new KeyValuePair<ERemoteDir, ERemoteDir>(dirPair.Key, dir);
                     }
                 }
             }
@@ -775,9 +768,9 @@ namespace Zalviria.RDP.Server.APP.Forms
                     continue;
 
                 // The node key is the cluster's ID and the label is its Name.
-                tnCluster = this.trvConfigurationGuide.Nodes.Add(xnCluster.Attributes["ID"].Value.ToString(), xnCluster.Attributes["Name"].Value.ToString());
+                tnCluster = this.trvConfigurationGuide.Nodes.Add(xnCluster.Attributes["ID"].Value, xnCluster.Attributes["Name"].Value);
                 tnCluster.Tag = xnCluster.InnerText;
-                tnClusterNode = tnCluster.Nodes.Add(xnCluster.Attributes["Text"].Value.ToString());
+                tnClusterNode = tnCluster.Nodes.Add(xnCluster.Attributes["Text"].Value);
                 tnClusterNode.Tag = xnCluster.InnerText;
             }
 
@@ -901,7 +894,6 @@ namespace Zalviria.RDP.Server.APP.Forms
                     // Image indices follow imageListUsers: 0 is the root, 1 is a group and 2 is a
                     // user.
                     groupNode.ImageIndex = groupNode.SelectedImageIndex = 1;
-                    users = null;
 
                     //get users and load users nodes
                     users = bal.List(new List<string>() { group }, true);
@@ -1016,17 +1008,17 @@ namespace Zalviria.RDP.Server.APP.Forms
 
         /// <summary>
         /// The tab order is Product Insight, Configuration Guide, Remote User Settings. The startup
-        /// page enum is cast directly to that index.
+        /// page is that index.
         /// </summary>
         private void ApplicationManager_Load(object sender, System.EventArgs e)
         {
             try
             {
                 //assign title
-                this.Text = string.Format("{0}", Resources.ApplicationTitle);
+                this.Text = Resources.ApplicationTitle;
 
                 //set startup page
-                this.tcApplicationManager.SelectedIndex = (int)Cache.Instance.StartupPage;
+                this.tcApplicationManager.SelectedIndex = Cache.Instance.StartupPage;
             }
             catch (BusinessException bex)
             {
@@ -1347,8 +1339,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         {
             try
             {
-                // Index 2 is the Remote User Settings tab.
-                this.tcApplicationManager.SelectedIndex = 2;
+                this.tcApplicationManager.SelectedIndex = (int)StartupPages.RemoteUserSettings;
             }
             catch (BusinessException bex)
             {

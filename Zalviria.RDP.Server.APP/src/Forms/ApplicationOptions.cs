@@ -146,7 +146,7 @@ namespace Zalviria.RDP.Server.APP.Forms
         {
             try
             {
-                Text = string.Format("{0}", Properties.Resources.ApplicationOptionsTitle);
+                Text = Properties.Resources.ApplicationOptionsTitle;
             }
             catch (BusinessException bex)
             {

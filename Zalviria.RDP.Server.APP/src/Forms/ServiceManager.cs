@@ -168,7 +168,7 @@ namespace Zalviria.RDP.Server.APP.Forms
             try
             {
                 // Register Form Caption
-                this.Text = string.Format("{0}", Resources.ServiceManagerTitle);
+                this.Text = Resources.ServiceManagerTitle;
             }
             catch (BusinessException bex)
             {
