@@ -92,7 +92,7 @@ namespace Zalviria.RDP.Common.Caching
                 {
                     // If the registry value is missing, the path becomes an empty string, so the
                     // code below never has to deal with null.
-                    var path = (String)WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DATABASE_PATH) ?? "";
+                    var path = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DATABASE_PATH) ?? "";
 
                     // Removes one trailing backslash so callers can add "\name". For example,
                     // "C:\Data\" becomes "C:\Data". Only the last backslash is removed.
@@ -148,13 +148,13 @@ namespace Zalviria.RDP.Common.Caching
 
                 if (Contains(key) == false)
                 {
-                    var listOfService = new List<KeyValuePairEx<String, String>>();
+                    var services = new List<KeyValuePairEx<String, String>>();
                     // {0} is a placeholder for the host name. The session service uses port 52012
                     // and the data service uses port 52013.
-                    listOfService.Add(new KeyValuePairEx<String, String>(SessionServiceName, "http://{0}:52012/Zalviria/RDP/SessionService"));
-                    listOfService.Add(new KeyValuePairEx<String, String>(DataServiceName, "http://{0}:52013/Zalviria/RDP/DataService"));
+                    services.Add(new KeyValuePairEx<String, String>(SessionServiceName, "http://{0}:52012/Zalviria/RDP/SessionService"));
+                    services.Add(new KeyValuePairEx<String, String>(DataServiceName, "http://{0}:52013/Zalviria/RDP/DataService"));
 
-                    AddItem<IList<KeyValuePairEx<String, String>>>(key, listOfService);
+                    AddItem<IList<KeyValuePairEx<String, String>>>(key, services);
                 }
 
                 return GetItem<IList<KeyValuePairEx<String, String>>>(key);

@@ -87,13 +87,13 @@ namespace Zalviria.RDP.Common.Entities
                 {
                     // Expects logout no earlier than login, since the DateTime constructor rejects
                     // the negative ticks of a negative span.
-                    TimeSpan t = this.LogoutTime - this.LoginTime;
+                    TimeSpan duration = this.LogoutTime - this.LoginTime;
                     // The span becomes a time of day on 1 January of year 1 so that a DateTime
                     // format can print it. For example, 90 minutes becomes 01:30, which a format
                     // such as HH:mm prints as "01:30". The hours are the span's whole hours, so
                     // whole days are kept: 25 hours print as "25:00:00".
-                    DateTime d = new DateTime(t.Ticks);
-                    return ((int)t.TotalHours).ToString("00") + d.ToString(Cache.Instance.TimeFormat).Substring(2);
+                    DateTime timeOfDay = new DateTime(duration.Ticks);
+                    return ((int)duration.TotalHours).ToString("00") + timeOfDay.ToString(Cache.Instance.TimeFormat).Substring(2);
                 }
             }
         }

@@ -27,14 +27,10 @@ namespace Zalviria.RDP.Common.Entities
             this.Instance = Cache.Instance.ApplicationInstances;
         }
 
-        /// <summary>
-        /// "new" hides the base Name, so code holding an EBase reference reads and writes the base
-        /// member, not this one.
-        /// </summary>
         [DescriptionAttribute("Indicates the name used to identify the application.")]
         [ReadOnlyAttribute(true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public new string Name { get; set; }
+        public string Name { get; set; }
         
         [DescriptionAttribute("Indicates the name that is displayed to user.")]
         [ReadOnlyAttribute(true)]

@@ -27,13 +27,10 @@ namespace Zalviria.RDP.Common.Entities
             this.Instance = Cache.Instance.DirectoryInstances;
         }
 
-        /// <summary>
-        /// Hides the base Name, so writes through an EBase reference do not reach this property.
-        /// </summary>
         [ReadOnlyAttribute(true)]
         [DescriptionAttribute("Indicates the name used to identify the directory.")]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public new string Name { get; set; }
+        public string Name { get; set; }
         
         [ReadOnlyAttribute(true)]
         [DescriptionAttribute("Indicates the name that is displayed to user.")]

@@ -22,11 +22,8 @@ namespace Zalviria.RDP.Common.Entities
             this.Group = Cache.Instance.RemoteDesktopUsers;
         }
 
-        /// <summary>
-        /// Hides the base Name, so writes through an EBase reference do not reach this property.
-        /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public new string Name { get; set; }
+        public string Name { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Display { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()]
