@@ -62,17 +62,17 @@ namespace Zalviria.RDP.Desktop.Common.Caching
                 // Each value is built once and stored under its key. Later reads return the stored
                 // value, so a later change to StartupPath or DatabasePath is ignored while the
                 // entry exists.
-                string lsKey = BuildKey(() => TipsFile);
+                string key = BuildKey(() => TipsFile);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     // StartupPath has no trailing backslash, so the added part starts with one.
                     // For example, C:\App gives C:\App\Sys\UsefulTips.html.
                     string value = System.Windows.Forms.Application.StartupPath + @"\Sys\UsefulTips.html";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -81,15 +81,15 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => DealerTemplateFile);
+                string key = BuildKey(() => DealerTemplateFile);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     string value = System.Windows.Forms.Application.StartupPath + @"\Sys\DealerTemplate.html";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -98,15 +98,15 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => DealerInfoFile);
+                string key = BuildKey(() => DealerInfoFile);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     string value = DatabasePath + @"\DealerInfo.html";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -115,18 +115,18 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => UserInfoFile);
+                string key = BuildKey(() => UserInfoFile);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     // This holds a {0} placeholder and must be formatted before use. For example,
                     // D:\Data gives D:\Data\Users\{0}\UserInfo.dat, with the per-user folder name
                     // going in {0}.
                     string value = DatabasePath + @"\Users\{0}\UserInfo.dat";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -135,15 +135,15 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => UserActivityFile);
+                string key = BuildKey(() => UserActivityFile);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     string value = DatabasePath + @"\Users\{0}\UserActivity.dat";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -152,15 +152,15 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => UserInfoDirectory);
+                string key = BuildKey(() => UserInfoDirectory);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     string value = DatabasePath + @"\Users";
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -169,18 +169,18 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => DataServiceUrl);
+                string key = BuildKey(() => DataServiceUrl);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     // First throws InvalidOperationException if no service key matches
                     // DataServiceName. Nothing is stored in that case, so the next read tries the
                     // lookup again.
                     string value = Services.First(t => t.Key.Equals(DataServiceName)).Value;
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
@@ -189,17 +189,17 @@ namespace Zalviria.RDP.Desktop.Common.Caching
         {
             get
             {
-                string lsKey = BuildKey(() => SessionServiceUrl);
+                string key = BuildKey(() => SessionServiceUrl);
 
-                if (!this.Contains(lsKey))
+                if (!this.Contains(key))
                 {
                     // This is the same lookup as DataServiceUrl, and it throws the same way if the
                     // session service entry is missing.
                     string value = Services.First(t => t.Key.Equals(SessionServiceName)).Value;
-                    this.AddItem(lsKey, value);
+                    this.AddItem(key, value);
                 }
 
-                return this.GetItem<string>(lsKey);
+                return this.GetItem<string>(key);
             }
         }
 
