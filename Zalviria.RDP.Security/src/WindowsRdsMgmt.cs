@@ -1,6 +1,7 @@
 using Zalviria.Logging;
 using Zalviria.RDP.Cassia;
 using Zalviria.RDP.License;
+using Zalviria.RDP.Security.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -91,7 +92,7 @@ namespace Zalviria.RDP.Security {
                 LogHelper.WriteLog(ex);
                 // The original exception is logged but not attached. Callers only get native error
                 // code 10.
-                throw new Win32Exception(10, "Error occured while checking whether specified process is running in user session or not.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_PROCESS_RUNNING_STATUS_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_PROCESS_RUNNING_STATUS_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -114,7 +115,7 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(11, "Error occured while checking whether user session exists or not.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_EXISTS_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_EXISTS_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -145,9 +146,8 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                // Code 12 is the only signal callers get. The user name is not inserted into the
-                // message.
-                throw new Win32Exception(12, string.Format(@"Error occured while checking whether user session is active or not.", userName));
+                // Code 12 is the only signal callers get.
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_ACTIVE_CHECK_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_ACTIVE_CHECK_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -171,7 +171,7 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(13, "Error occured while checking whether user session is remote or console.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_TYPE_CHECK_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_TYPE_CHECK_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -200,7 +200,7 @@ namespace Zalviria.RDP.Security {
                 LogHelper.WriteLog(ex);
                 // Both Logoff overloads share code 14, so callers cannot tell the name lookup from
                 // the id lookup.
-                throw new Win32Exception(14, "Error occured while logging off user session.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LOGOFF_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LOGOFF_EXCEPTION_MSG);
             }
             finally {
                 if (manager != null) {
@@ -225,7 +225,7 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(14, "Error occured while logging off user session.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LOGOFF_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LOGOFF_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -252,7 +252,7 @@ namespace Zalviria.RDP.Security {
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
                 // Both Disconnect overloads share code 15.
-                throw new Win32Exception(15, "Error occured while disconnecting user session.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_DISCONNECT_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_DISCONNECT_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -274,7 +274,7 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(15, "Error occured while disconnecting user session.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_DISCONNECT_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_DISCONNECT_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;
@@ -396,7 +396,7 @@ namespace Zalviria.RDP.Security {
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(16, "Error occured while fetching the user sessions.");
+                throw new Win32Exception(ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LIST_EXCEPTION_CODE, ExceptionCodes.REMOTE_DESKTOP_SERVICES_SESSION_LIST_EXCEPTION_MSG);
             } finally {
                 if (manager != null) {
                     manager = null;

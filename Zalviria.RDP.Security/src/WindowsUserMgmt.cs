@@ -8,6 +8,7 @@ using System.ComponentModel;
 
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Logging;
+using Zalviria.RDP.Security.Exceptions;
 
 namespace Zalviria.RDP.Security
 {
@@ -200,13 +201,11 @@ namespace Zalviria.RDP.Security
             switch (flag)
             {
                 case AccountOptions.UF_ACCOUNT_DISABLE:
-                    // Bit 0x0002 is UF_ACCOUNT_DISABLE; for flags 0x0203 this yields true.
-                    value = Convert.ToBoolean((flags & 2));
+                    value = Convert.ToBoolean(flags & (int)AccountOptions.UF_ACCOUNT_DISABLE);
                     break;
 
                 case AccountOptions.UF_PASSWD_CANT_CHANGE:
-                    // Bit 0x0040 is UF_PASSWD_CANT_CHANGE; for flags 0x0241 this yields true.
-                    value = Convert.ToBoolean((flags & 64));
+                    value = Convert.ToBoolean(flags & (int)AccountOptions.UF_PASSWD_CANT_CHANGE);
                     break;
             }
 
@@ -287,7 +286,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(30, "Error occured while listing groups from server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_GROUP_LIST_EXCEPTION_CODE, ExceptionCodes.WINDOWS_GROUP_LIST_EXCEPTION_MSG);
             }
 
             return groups;
@@ -314,7 +313,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(32, "Error occured while ensuring groups in server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_GROUP_ENSURE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_GROUP_ENSURE_EXCEPTION_MSG);
             }
 
             return existingGroups;
@@ -343,7 +342,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(40, "Error occured while listing users from server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_USER_LIST_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_LIST_EXCEPTION_MSG);
             }
 
             return users;
@@ -376,7 +375,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(40, "Error occured while listing users from server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_USER_LIST_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_LIST_EXCEPTION_MSG);
             }
 
             return users;
@@ -430,7 +429,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(41, "Error occured while fetching user from server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_USER_GET_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_GET_EXCEPTION_MSG);
             }
 
             return properties;
@@ -461,13 +460,11 @@ namespace Zalviria.RDP.Security
 
         public void AddUser(string username, string password, string description, string display, string group, bool enabled, bool canNotChangePassword)
         {
-            string message;
             try
             {
                 if (ExistsUser(group, username))
                 {
-                    message = string.Format("User \"{0}\" already exists in server.", username);
-                    throw new Win32Exception(48, message);
+                    throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ALREADY_EXISTS_VALIDATION_CODE, string.Format(ExceptionCodes.WINDOWS_USER_ALREADY_EXISTS_VALIDATION_MSG, username));
                 }
 
                 using (DirectoryEntry usr = activeDirectory.Children.Add(username, "user"))
@@ -482,7 +479,7 @@ namespace Zalviria.RDP.Security
                     catch (COMException cex)
                     {
                         LogHelper.WriteLog(cex);
-                        throw new SecurityException(44, cex.Message);
+                        throw new SecurityException(ExceptionCodes.WINDOWS_USER_PASSWORD_POLICY_EXCEPTION_CODE, cex.Message);
                     }
                     usr.Invoke("Put", new object[] { "Description", description });
                     usr.Invoke("Put", new object[] { "FullName", display });
@@ -518,7 +515,7 @@ namespace Zalviria.RDP.Security
                     catch (Exception ex0)
                     {
                         LogHelper.WriteLog(ex0);
-                        throw new Win32Exception(50, "Error occured while adding user to group.");
+                        throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_MSG);
                     }
                     try
                     {
@@ -527,7 +524,7 @@ namespace Zalviria.RDP.Security
                     catch (Exception ex0)
                     {
                         LogHelper.WriteLog(ex0);
-                        throw new Win32Exception(51, "Error occured while creating user profile.");
+                        throw new Win32Exception(ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_MSG);
                     }
                     // The profile is created by logging on, which a disabled account cannot do,
                     // so the account is disabled last.
@@ -551,19 +548,17 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(43, "Error occured while saving user to server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_USER_SAVE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_SAVE_EXCEPTION_MSG);
             }
         }
 
         public void EditUser(string username, string password, string description, string display, string group, bool enabled, bool canNotChangePassword, bool configureProfile)
         {
-            string message;
             try
             {
                 if (!ExistsUser(group, username))
                 {
-                    message = string.Format("User \"{0}\" does not exist in server.", username);
-                    throw new Win32Exception(49, message);
+                    throw new Win32Exception(ExceptionCodes.WINDOWS_USER_DOES_NOT_EXIST_VALIDATION_CODE, string.Format(ExceptionCodes.WINDOWS_USER_DOES_NOT_EXIST_VALIDATION_MSG, username));
                 }
 
                 using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
@@ -578,7 +573,7 @@ namespace Zalviria.RDP.Security
                         catch (COMException cex)
                         {
                             LogHelper.WriteLog(cex);
-                            throw new SecurityException(44, cex.Message);
+                            throw new SecurityException(ExceptionCodes.WINDOWS_USER_PASSWORD_POLICY_EXCEPTION_CODE, cex.Message);
                         }
                     }
                     usr.Invoke("Put", new object[] { "Description", description });
@@ -634,7 +629,7 @@ namespace Zalviria.RDP.Security
                     catch (Exception ex0)
                     {
                         LogHelper.WriteLog(ex0);
-                        throw new Win32Exception(50, "Error occured while adding user to group.");
+                        throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_MSG);
                     }
                     try
                     {
@@ -648,7 +643,7 @@ namespace Zalviria.RDP.Security
                     catch (Exception ex0)
                     {
                         LogHelper.WriteLog(ex0);
-                        throw new Win32Exception(51, "Error occured while creating user profile.");
+                        throw new Win32Exception(ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_MSG);
                     }
                 }
             }
@@ -665,7 +660,7 @@ namespace Zalviria.RDP.Security
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new Win32Exception(43, "Error occured while saving user to server.");
+                throw new Win32Exception(ExceptionCodes.WINDOWS_USER_SAVE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_SAVE_EXCEPTION_MSG);
             }
         }
 
@@ -684,7 +679,7 @@ namespace Zalviria.RDP.Security
                 if (properties.ContainsKey("CanNotChangePassword")
                     && bool.Parse(properties["CanNotChangePassword"]))
                 {
-                    throw new SecurityException(46, "User is not allowed to change the password.");
+                    throw new SecurityException(ExceptionCodes.WINDOWS_USER_CAN_NOT_CHANGE_PASSWORD_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_CAN_NOT_CHANGE_PASSWORD_EXCEPTION_MSG);
                 }
 
                 try
@@ -694,7 +689,7 @@ namespace Zalviria.RDP.Security
                 catch (Win32Exception wex)
                 {
                     LogHelper.WriteLog(wex);
-                    throw new SecurityException(45, "User credentials did not match.");
+                    throw new SecurityException(ExceptionCodes.WINDOWS_USER_PASSWORD_DID_NOT_MATCH_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_PASSWORD_DID_NOT_MATCH_EXCEPTION_MSG);
                 }
                 // The logon only checked the old password; its token is closed again.
                 LogoffUser(username);
@@ -708,7 +703,7 @@ namespace Zalviria.RDP.Security
                     catch (COMException cex)
                     {
                         LogHelper.WriteLog(cex);
-                        throw new SecurityException(44, cex.Message);
+                        throw new SecurityException(ExceptionCodes.WINDOWS_USER_PASSWORD_POLICY_EXCEPTION_CODE, cex.Message);
                     }
                 }
              }
@@ -725,7 +720,7 @@ namespace Zalviria.RDP.Security
              catch (Exception ex)
              {
                  LogHelper.WriteLog(ex);
-                 throw new Win32Exception(47, "Error occured while changing user password in server.");
+                 throw new Win32Exception(ExceptionCodes.WINDOWS_USER_CHANGE_PASSWORD_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_CHANGE_PASSWORD_EXCEPTION_MSG);
             }
         }
 
@@ -748,7 +743,7 @@ namespace Zalviria.RDP.Security
 
             if (!logonResult)
             {
-                throw new Win32Exception(string.Format("User \"{0}\" could not log in to server.", username));
+                throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGIN_EXCEPTION_MSG, username));
             }
 
             SecurityAttributes sa = new SecurityAttributes();
@@ -766,7 +761,7 @@ namespace Zalviria.RDP.Security
 
             if (!logonResult)
             {
-                throw new Win32Exception(string.Format("User \"{0}\" could not log in to server.", username));
+                throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGIN_EXCEPTION_MSG, username));
             }
 
             CloseHandle(tokenHandle);
@@ -781,7 +776,7 @@ namespace Zalviria.RDP.Security
         {
             if (hToken == IntPtr.Zero)
             {
-                throw new Win32Exception(string.Format("User \"{0}\" is not logged in currently.", username));
+                throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_IS_NOT_LOGGED_IN_EXCEPTION_MSG, username));
             }
 
             ProfileInfo profile = new ProfileInfo();
@@ -793,7 +788,7 @@ namespace Zalviria.RDP.Security
             bool loadResult = LoadUserProfile(hToken, ref profile);
             if (!loadResult)
             {
-                throw new Win32Exception(string.Format("User \"{0}\" profile could not be loaded.", username));
+                throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_PROFILE_LOAD_EXCEPTION_MSG, username));
             }
             hProfile = profile.hProfile;
         }
@@ -816,7 +811,7 @@ namespace Zalviria.RDP.Security
                 hProfile = IntPtr.Zero;
                 if (!closeProfile)
                 {
-                    throw new Win32Exception(string.Format("User \"{0}\" could not log out of server.", username));
+                    throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGOUT_EXCEPTION_MSG, username));
                 }
             }
 
@@ -826,7 +821,7 @@ namespace Zalviria.RDP.Security
                 hToken = IntPtr.Zero;
                 if (!closeProfile)
                 {
-                    throw new Win32Exception(string.Format("User \"{0}\" could not log out of server.", username));
+                    throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGOUT_EXCEPTION_MSG, username));
                 }
             }
         }
