@@ -52,13 +52,13 @@ namespace Zalviria.RDP.Security {
         /// The prefix test ignores case, so "rdp-tcp#0" and "RDP-Tcp#0" both give true.
         /// </summary>
         private bool IsSessionRemote(ITerminalServicesSession session) {
-            bool holdStatus = false;
+            bool isRemote = false;
 
             if (session.WindowStationName.StartsWith(RDP_TCP_PROTOCOL,
                 StringComparison.InvariantCultureIgnoreCase)) {
-                holdStatus = true;
+                isRemote = true;
             }
-            return holdStatus;
+            return isRemote;
         }
 
         #endregion
@@ -70,7 +70,7 @@ namespace Zalviria.RDP.Security {
         /// a second session of the same user are not seen.
         /// </summary>
         public bool IsProcessRunning(string userName, string processName) {
-            bool holdStatus = false;
+            bool isRunning = false;
             ITerminalServicesManager manager = null;
             try {
                 manager = new TerminalServicesManager();
@@ -83,7 +83,7 @@ namespace Zalviria.RDP.Security {
                         if (processes != null && processes.Count > 0) {
                             var process = processes.FirstOrDefault(t => t.ProcessName.Equals(processName, StringComparison.InvariantCultureIgnoreCase));
                             if (process != null) {
-                                holdStatus = true;
+                                isRunning = true;
                             }
                         }
                     }
@@ -98,11 +98,11 @@ namespace Zalviria.RDP.Security {
                     manager = null;
                 }
             }
-            return holdStatus;
+            return isRunning;
         }
 
         public bool IsSessionExists(string userName) {
-            bool state = false;
+            bool exists = false;
             ITerminalServicesManager manager = null;
             try {
                 manager = new TerminalServicesManager();
@@ -111,7 +111,7 @@ namespace Zalviria.RDP.Security {
                     var session = userSessions
                         .FirstOrDefault(t => t.UserName.Equals(userName, StringComparison.InvariantCultureIgnoreCase));
                     if (session != null)
-                        state = true;
+                        exists = true;
                 }
             } catch (Exception ex) {
                 LogHelper.WriteLog(ex);
@@ -121,7 +121,7 @@ namespace Zalviria.RDP.Security {
                     manager = null;
                 }
             }
-            return state;
+            return exists;
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace Zalviria.RDP.Security {
         /// A session opened from machineName itself counts as not active.
         /// </summary>
         public bool IsSessionActive(string userName, string machineName) {
-            bool holdStatus = false;
+            bool isActive = false;
             ITerminalServicesManager manager = null;
             try {
                 manager = new TerminalServicesManager();
@@ -140,7 +140,7 @@ namespace Zalviria.RDP.Security {
                     if (session != null) {
                         if (session.ConnectionState == Zalviria.RDP.Cassia.ConnectionState.Active &&
                             !session.ClientName.Equals(machineName, StringComparison.InvariantCultureIgnoreCase)) {
-                            holdStatus = true;
+                            isActive = true;
                         }
                     }
                 }
@@ -153,11 +153,11 @@ namespace Zalviria.RDP.Security {
                     manager = null;
                 }
             }
-            return holdStatus;
+            return isActive;
         }
 
         public bool IsRemoteSession(string userName) {
-            bool holdStatus = false;
+            bool isRemote = false;
             ITerminalServicesManager manager = null;
             try {
                 manager = new TerminalServicesManager();
@@ -166,7 +166,7 @@ namespace Zalviria.RDP.Security {
                     var session = userSessions
                         .FirstOrDefault(t => t.UserName.Equals(userName, StringComparison.InvariantCultureIgnoreCase));
                     if (session != null) {
-                        holdStatus = IsSessionRemote(session);
+                        isRemote = IsSessionRemote(session);
                     }
                 }
             } catch (Exception ex) {
@@ -177,7 +177,7 @@ namespace Zalviria.RDP.Security {
                     manager = null;
                 }
             }
-            return holdStatus;
+            return isRemote;
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Zalviria.RDP.Security {
                 manager = new TerminalServicesManager();
                 var userSessions = manager.GetSessions();
                 if (userSessions != null && userSessions.Count > 0) {
-                    var session = userSessions.FirstOrDefault(T => T.SessionId.Equals(sessionID));
+                    var session = userSessions.FirstOrDefault(t => t.SessionId.Equals(sessionID));
                     if (session != null) {
                         session.Logoff();
                     }
@@ -267,7 +267,7 @@ namespace Zalviria.RDP.Security {
                 var userSessions = manager.GetSessions();
                 if (userSessions != null && userSessions.Count > 0) {
                     var session = userSessions
-                        .FirstOrDefault(T => T.SessionId.Equals(sessionID));
+                        .FirstOrDefault(t => t.SessionId.Equals(sessionID));
                     if (session != null) {
                         session.Disconnect();
                     }
@@ -309,7 +309,7 @@ namespace Zalviria.RDP.Security {
             public RemoteSession(string userName, int sessionID, IPAddress clientIP,
                 string clientName, DateTime loginTime, DateTime connectTime,
                 DateTime disconnectTime, TimeSpan idleTime,
-                ConnectionState connectState) {
+                ConnectionState connectionState) {
                 this.UserName = userName;
                 this.SessionID = sessionID;
                 // A missing client address is stored as an empty string, never null.
@@ -319,7 +319,7 @@ namespace Zalviria.RDP.Security {
                 this.ConnectTime = connectTime;
                 this.DisconnectTime = disconnectTime;
                 this.IdleTime = idleTime;
-                this.State = connectState;
+                this.State = connectionState;
             }
 
             public string UserName {

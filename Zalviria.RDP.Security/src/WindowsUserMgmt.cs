@@ -128,11 +128,11 @@ namespace Zalviria.RDP.Security
 
         #endregion
 
-        #region Data Types
+        #region Data Members
 
         private string DomainOrWorkgroup { get; set; }
 
-        private DirectoryEntry activeDirectory = null;
+        private DirectoryEntry computer = null;
 
         private IntPtr hToken = IntPtr.Zero;
 
@@ -149,7 +149,7 @@ namespace Zalviria.RDP.Security
         public WindowsUserMgmt()
         {
             DomainOrWorkgroup = Environment.MachineName;
-            activeDirectory = new DirectoryEntry("WinNT://" + DomainOrWorkgroup + ",computer");
+            computer = new DirectoryEntry("WinNT://" + DomainOrWorkgroup + ",computer");
         }
 
         /// <summary>
@@ -157,9 +157,9 @@ namespace Zalviria.RDP.Security
         /// </summary>
         public void Dispose()
         {
-            if (activeDirectory != null)
+            if (computer != null)
             {
-                activeDirectory.Dispose();
+                computer.Dispose();
             }
 
             DomainOrWorkgroup = null;
@@ -218,7 +218,7 @@ namespace Zalviria.RDP.Security
         /// </summary>
         private void AddUserToGroup(string group, DirectoryEntry user)
         {
-            using (DirectoryEntry grp = activeDirectory.Children.Find(group, "group"))
+            using (DirectoryEntry grp = computer.Children.Find(group, "group"))
             {
                 if (grp != null)
                 {
@@ -228,8 +228,8 @@ namespace Zalviria.RDP.Security
                     {
                         foreach (object member in (IEnumerable)members)
                         {
-                            DirectoryEntry mbr = new DirectoryEntry(member);
-                            if (mbr.Name.ToLower().Equals(user.Name.ToLower()))
+                            DirectoryEntry memberEntry = new DirectoryEntry(member);
+                            if (memberEntry.Name.ToLower().Equals(user.Name.ToLower()))
                             {
                                 alreadyAMember = true;
                                 break;
@@ -240,7 +240,7 @@ namespace Zalviria.RDP.Security
                     {
                         // Members are added by their ADSI path, and the change is committed right
                         // away.
-                        grp.Invoke("Add", new object[] { user.Path.ToString() });
+                        grp.Invoke("Add", new object[] { user.Path });
                         grp.CommitChanges();
                     }
                 }
@@ -276,9 +276,9 @@ namespace Zalviria.RDP.Security
             {
                 groups = new List<string>();
                 // The schema filter limits enumeration of the machine's children to group entries.
-                activeDirectory.Children.SchemaFilter.Add("group");
+                computer.Children.SchemaFilter.Add("group");
 
-                foreach (DirectoryEntry child in activeDirectory.Children)
+                foreach (DirectoryEntry child in computer.Children)
                 {
                     groups.Add(child.Name);
                 }
@@ -328,11 +328,11 @@ namespace Zalviria.RDP.Security
             try
             {
                 users = new Dictionary<string, string>();
-                IDictionary<string, string> grpusrs = null;
+                IDictionary<string, string> groupUsers = null;
                 foreach (string group in groups)
                 {
-                    grpusrs = ListUsers(group);
-                    foreach (KeyValuePair<string, string> pair in grpusrs)
+                    groupUsers = ListUsers(group);
+                    foreach (KeyValuePair<string, string> pair in groupUsers)
                     {
                         if (!users.ContainsKey(pair.Key))
                             users.Add(pair);
@@ -359,15 +359,15 @@ namespace Zalviria.RDP.Security
             {
                 users = new Dictionary<string, string>();
 
-                using (DirectoryEntry grp = activeDirectory.Children.Find(group, "group"))
+                using (DirectoryEntry grp = computer.Children.Find(group, "group"))
                 {
                     if (grp != null)
                     {
                         object members = grp.Invoke("Members", null);
                         foreach (object member in (IEnumerable)members)
                         {
-                            DirectoryEntry mbr = new DirectoryEntry(member);
-                            users.Add(mbr.Name, grp.Name);
+                            DirectoryEntry memberEntry = new DirectoryEntry(member);
+                            users.Add(memberEntry.Name, grp.Name);
                         }
                     }
                 }
@@ -400,7 +400,7 @@ namespace Zalviria.RDP.Security
                     return properties;
                 }
 
-                using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
+                using (DirectoryEntry usr = computer.Children.Find(username, "user"))
                 {
                     ICollection names = usr.Properties.PropertyNames;
                     foreach (object name in names)
@@ -409,8 +409,8 @@ namespace Zalviria.RDP.Security
                         // value, is logged and skipped so the rest are still returned.
                         try
                         {
-                            string propname = name.ToString();
-                            properties.Add(propname, usr.Properties[propname].Value.ToString());
+                            string propertyName = name.ToString();
+                            properties.Add(propertyName, usr.Properties[propertyName].Value.ToString());
                         }
                         catch (Exception ex)
                         {
@@ -422,8 +422,8 @@ namespace Zalviria.RDP.Security
                     properties.Add("ProfileExists", usr.Properties.Contains("LastLogin").ToString());
                     bool enabled = !GetUserFlag(usr.Properties, AccountOptions.UF_ACCOUNT_DISABLE);
                     properties.Add("Enabled", enabled.ToString());
-                    enabled = GetUserFlag(usr.Properties, AccountOptions.UF_PASSWD_CANT_CHANGE);
-                    properties.Add("CanNotChangePassword", enabled.ToString());
+                    bool canNotChangePassword = GetUserFlag(usr.Properties, AccountOptions.UF_PASSWD_CANT_CHANGE);
+                    properties.Add("CanNotChangePassword", canNotChangePassword.ToString());
                 }
             }
             catch (Exception ex)
@@ -444,7 +444,7 @@ namespace Zalviria.RDP.Security
             bool exists;
             try
             {
-                using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
+                using (DirectoryEntry usr = computer.Children.Find(username, "user"))
                 {
                     exists = usr != null;
                 }
@@ -467,7 +467,7 @@ namespace Zalviria.RDP.Security
                     throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ALREADY_EXISTS_VALIDATION_CODE, string.Format(ExceptionCodes.WINDOWS_USER_ALREADY_EXISTS_VALIDATION_MSG, username));
                 }
 
-                using (DirectoryEntry usr = activeDirectory.Children.Add(username, "user"))
+                using (DirectoryEntry usr = computer.Children.Add(username, "user"))
                 {
                     try
                     {
@@ -488,42 +488,40 @@ namespace Zalviria.RDP.Security
                     // below.
                     usr.CommitChanges();
 
-                    PropertyValueCollection uflags = usr.Properties["userFlags"];
-                    int flagExValue = (int)uflags.Value;
-                    int newflagExValue = flagExValue;
+                    int userFlags = (int)usr.Properties["userFlags"].Value;
                     if (canNotChangePassword)
                     {
                         // Bits are only ever ORed in, never cleared, so flags already on the new
                         // account stay. With a stored value of 0x0201, this gives 0x0201 | 0x0200
                         // | 0x0040 | 0x10000 = 0x10241.
-                        newflagExValue = newflagExValue | (int)AccountOptions.UF_NORMAL_ACCOUNT
+                        userFlags = userFlags | (int)AccountOptions.UF_NORMAL_ACCOUNT
                             | (int)AccountOptions.UF_PASSWD_CANT_CHANGE
                             | (int)AccountOptions.UF_PASSWD_NEVER_EXPIRES;
                     }
                     else
                     {
-                        newflagExValue = newflagExValue | (int)AccountOptions.UF_NORMAL_ACCOUNT
+                        userFlags = userFlags | (int)AccountOptions.UF_NORMAL_ACCOUNT
                             | (int)AccountOptions.UF_PASSWD_NEVER_EXPIRES;
                     }
 
-                    usr.Properties["userFlags"].Add(newflagExValue);
+                    usr.Properties["userFlags"].Add(userFlags);
                     usr.CommitChanges();
                     try
                     {
                         AddUserToGroup(group, usr);
                     }
-                    catch (Exception ex0)
+                    catch (Exception ex)
                     {
-                        LogHelper.WriteLog(ex0);
+                        LogHelper.WriteLog(ex);
                         throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_MSG);
                     }
                     try
                     {
                         CreateUserProfile(username, password);
                     }
-                    catch (Exception ex0)
+                    catch (Exception ex)
                     {
-                        LogHelper.WriteLog(ex0);
+                        LogHelper.WriteLog(ex);
                         throw new Win32Exception(ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_MSG);
                     }
                     // The profile is created by logging on, which a disabled account cannot do,
@@ -561,7 +559,7 @@ namespace Zalviria.RDP.Security
                     throw new Win32Exception(ExceptionCodes.WINDOWS_USER_DOES_NOT_EXIST_VALIDATION_CODE, string.Format(ExceptionCodes.WINDOWS_USER_DOES_NOT_EXIST_VALIDATION_MSG, username));
                 }
 
-                using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
+                using (DirectoryEntry usr = computer.Children.Find(username, "user"))
                 {
                     // A blank or whitespace password leaves the current password unchanged.
                     if (!string.IsNullOrWhiteSpace(password))
@@ -581,16 +579,14 @@ namespace Zalviria.RDP.Security
 
                     usr.CommitChanges();
 
-                    PropertyValueCollection uflags = usr.Properties["userFlags"];
-                    int flagExValue = (int)uflags.Value;
-                    int newflagExValue = flagExValue;
+                    int userFlags = (int)usr.Properties["userFlags"].Value;
                     // Each flag is changed only when the requested state differs from the stored
                     // one, which keeps the set-or-clear arithmetic below correct.
                     if (!enabled)
                     {
                         if (!GetUserFlag(usr.Properties, AccountOptions.UF_ACCOUNT_DISABLE))
                         {
-                            newflagExValue = (newflagExValue | (int)AccountOptions.UF_ACCOUNT_DISABLE);
+                            userFlags = (userFlags | (int)AccountOptions.UF_ACCOUNT_DISABLE);
                         }
                     }
                     else
@@ -600,14 +596,14 @@ namespace Zalviria.RDP.Security
                             // Subtraction equals clearing the bit only because the guard above
                             // confirmed it is set; without the check, 0x0200 - 0x0002 would give
                             // 0x01FE and corrupt other bits.
-                            newflagExValue = (newflagExValue - (int)AccountOptions.UF_ACCOUNT_DISABLE);
+                            userFlags = (userFlags - (int)AccountOptions.UF_ACCOUNT_DISABLE);
                         }
                     }
                     if (canNotChangePassword)
                     {
                         if (!GetUserFlag(usr.Properties, AccountOptions.UF_PASSWD_CANT_CHANGE))
                         {
-                            newflagExValue = newflagExValue | (int)AccountOptions.UF_PASSWD_CANT_CHANGE;
+                            userFlags = userFlags | (int)AccountOptions.UF_PASSWD_CANT_CHANGE;
                         }
                     }
                     else
@@ -616,19 +612,19 @@ namespace Zalviria.RDP.Security
                         {
                             // Same rule as the disable bit: the bit is known to be set, so
                             // subtracting 0x0040 clears exactly that bit.
-                            newflagExValue = newflagExValue - (int)AccountOptions.UF_PASSWD_CANT_CHANGE;
+                            userFlags = userFlags - (int)AccountOptions.UF_PASSWD_CANT_CHANGE;
                         }
                     }
-                    usr.Properties["userFlags"].Add(newflagExValue);
+                    usr.Properties["userFlags"].Add(userFlags);
 
                     usr.CommitChanges();
                     try
                     {
                         AddUserToGroup(group, usr);
                     }
-                    catch (Exception ex0)
+                    catch (Exception ex)
                     {
-                        LogHelper.WriteLog(ex0);
+                        LogHelper.WriteLog(ex);
                         throw new Win32Exception(ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_ADD_TO_GROUP_EXCEPTION_MSG);
                     }
                     try
@@ -640,9 +636,9 @@ namespace Zalviria.RDP.Security
                             CreateUserProfile(username, password);
                         }
                     }
-                    catch (Exception ex0)
+                    catch (Exception ex)
                     {
-                        LogHelper.WriteLog(ex0);
+                        LogHelper.WriteLog(ex);
                         throw new Win32Exception(ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_CODE, ExceptionCodes.WINDOWS_USER_PROFILE_CREATE_EXCEPTION_MSG);
                     }
                 }
@@ -694,7 +690,7 @@ namespace Zalviria.RDP.Security
                 // The logon only checked the old password; its token is closed again.
                 LogoffUser(username);
                 
-                using (DirectoryEntry usr = activeDirectory.Children.Find(username, "user"))
+                using (DirectoryEntry usr = computer.Children.Find(username, "user"))
                 {
                     try
                     {
@@ -765,8 +761,7 @@ namespace Zalviria.RDP.Security
             }
 
             CloseHandle(tokenHandle);
-            tokenHandle = dupTokenHandle;
-            hToken = tokenHandle;
+            hToken = dupTokenHandle;
         }
                 
         /// <summary>
@@ -802,14 +797,14 @@ namespace Zalviria.RDP.Security
         {
             WindowsIdentity.Impersonate(IntPtr.Zero);
 
-            bool closeProfile;
+            bool released;
             // Nothing is unloaded when no profile was loaded, for example after LoadUserProfile
             // failed.
             if (hToken != IntPtr.Zero && hProfile != IntPtr.Zero)
             {
-                closeProfile = UnloadUserProfile(hToken, hProfile);
+                released = UnloadUserProfile(hToken, hProfile);
                 hProfile = IntPtr.Zero;
-                if (!closeProfile)
+                if (!released)
                 {
                     throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGOUT_EXCEPTION_MSG, username));
                 }
@@ -817,9 +812,9 @@ namespace Zalviria.RDP.Security
 
             if (hToken != IntPtr.Zero)
             {
-                closeProfile = CloseHandle(hToken);
+                released = CloseHandle(hToken);
                 hToken = IntPtr.Zero;
-                if (!closeProfile)
+                if (!released)
                 {
                     throw new Win32Exception(string.Format(ExceptionCodes.WINDOWS_USER_LOGOUT_EXCEPTION_MSG, username));
                 }
