@@ -72,7 +72,7 @@ namespace Zalviria.RDP.Server.BAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(ExceptionCodes.LOAD_CONFIGURATION_GUID_EXCEPTION_CODE, ExceptionCodes.LOAD_CONFIGURATION_GUID_EXCEPTION_MSG);
+                throw new BusinessException(ExceptionCodes.LOAD_CONFIGURATION_GUIDE_EXCEPTION_CODE, ExceptionCodes.LOAD_CONFIGURATION_GUIDE_EXCEPTION_MSG);
             }
         }
 

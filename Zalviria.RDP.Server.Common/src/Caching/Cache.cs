@@ -1,6 +1,7 @@
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Caching;
 using Zalviria.RDP.Server.Common.Enumerations;
+using Zalviria.RDP.Server.Common.Exceptions;
 using Zalviria.Win.Core.Classes;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
@@ -254,7 +255,7 @@ namespace Zalviria.RDP.Server.Common.Caching
                 if (!this.Contains(key))
                 {
                     // An unset or blank registry value means Local.
-                    string mode = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", REG_KEY_USER_MANAGEMENT_SERVER);
+                    string mode = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_USER_MANAGEMENT_SERVER);
 
                     if (String.IsNullOrWhiteSpace(mode))
                     {
@@ -274,7 +275,7 @@ namespace Zalviria.RDP.Server.Common.Caching
 
                 // Every registry-backed setter here writes the registry first, so if that write
                 // throws, the cached value stays as it was.
-                WinUtility.WriteRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", REG_KEY_USER_MANAGEMENT_SERVER, value, RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_USER_MANAGEMENT_SERVER, value, RegistryValueKind.String);
 
                 this.AddItem(key, value);
             }
@@ -289,7 +290,7 @@ namespace Zalviria.RDP.Server.Common.Caching
 
                 if (!this.Contains(key))
                 {
-                    string value = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "DomainOrServerName");
+                    string value = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DOMAIN_OR_SERVER_NAME);
 
                     if (String.IsNullOrWhiteSpace(value))
                     {
@@ -306,7 +307,7 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 string key = this.BuildKey(() => this.DomainOrServerName);
 
-                WinUtility.WriteRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "DomainOrServerName", value, RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DOMAIN_OR_SERVER_NAME, value, RegistryValueKind.String);
 
                 this.AddItem(key, value);
             }
@@ -321,7 +322,7 @@ namespace Zalviria.RDP.Server.Common.Caching
 
                 if (!this.Contains(key))
                 {
-                    string mode = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "MaintenanceMode");
+                    string mode = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_MAINTENANCE_MODE);
 
                     if (String.IsNullOrWhiteSpace(mode))
                     {
@@ -342,7 +343,7 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 string key = this.BuildKey(() => this.MaintenanceMode);
 
-                WinUtility.WriteRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "MaintenanceMode", value.ToString(), RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_MAINTENANCE_MODE, value.ToString(), RegistryValueKind.String);
 
                 this.AddItem(key, value);
             }
@@ -403,7 +404,7 @@ namespace Zalviria.RDP.Server.Common.Caching
 
                 if (!this.Contains(key))
                 {
-                    string instances = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "ApplicationInstances");
+                    string instances = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_APPLICATION_INSTANCES);
 
                     if (String.IsNullOrWhiteSpace(instances))
                     {
@@ -424,7 +425,7 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 string key = this.BuildKey(() => this.ApplicationInstances);
 
-                WinUtility.WriteRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "ApplicationInstances", value, RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_APPLICATION_INSTANCES, value, RegistryValueKind.String);
 
                 this.AddItem(key, value);
             }
@@ -439,7 +440,7 @@ namespace Zalviria.RDP.Server.Common.Caching
 
                 if (!this.Contains(key))
                 {
-                    string instances = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "DirectoryInstances");
+                    string instances = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DIRECTORY_INSTANCES);
 
                     if (String.IsNullOrWhiteSpace(instances))
                     {
@@ -457,7 +458,7 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 string key = this.BuildKey(() => this.DirectoryInstances);
 
-                WinUtility.WriteRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "DirectoryInstances", value, RegistryValueKind.String);
+                WinUtility.WriteRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DIRECTORY_INSTANCES, value, RegistryValueKind.String);
 
                 this.AddItem(key, value);
             }
@@ -551,25 +552,25 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 LogHelper.WriteLog(fioe);
 
-                throw new DatabaseException((int)DatabaseError.LoadReadError, "Error loading cache.");
+                throw new DatabaseException((int)DatabaseError.LoadReadError, ExceptionCodes.DAL_LOAD_CACHE_EXCEPTION_MSG);
             }
             catch (DecryptionException de)
             {
                 LogHelper.WriteLog(de);
 
-                throw new DatabaseException((int)DatabaseError.DecryptError, "Error decrypting cache.");
+                throw new DatabaseException((int)DatabaseError.DecryptError, ExceptionCodes.DAL_DECRYPT_CACHE_EXCEPTION_MSG);
             }
             catch (DeserializationException dse)
             {
                 LogHelper.WriteLog(dse);
 
-                throw new DatabaseException((int)DatabaseError.DeserializeError, "Error deserializing cache.");
+                throw new DatabaseException((int)DatabaseError.DeserializeError, ExceptionCodes.DAL_DESERIALIZE_CACHE_EXCEPTION_MSG);
             }
             catch (Exception e)
             {
                 LogHelper.WriteLog(e);
 
-                throw new DatabaseException((int)DatabaseError.LoadReadError, "Error loading cache.");
+                throw new DatabaseException((int)DatabaseError.LoadReadError, ExceptionCodes.DAL_LOAD_CACHE_EXCEPTION_MSG);
             }
         }
 
@@ -592,25 +593,25 @@ namespace Zalviria.RDP.Server.Common.Caching
             {
                 LogHelper.WriteLog(se);
 
-                throw new DatabaseException((int)DatabaseError.SerializeError, "Error serializing cache.");
+                throw new DatabaseException((int)DatabaseError.SerializeError, ExceptionCodes.DAL_SERIALIZE_CACHE_EXCEPTION_MSG);
             }
             catch (EncryptionException ee)
             {
                 LogHelper.WriteLog(ee);
 
-                throw new DatabaseException((int)DatabaseError.EncryptError, "Error encrypting cache.");
+                throw new DatabaseException((int)DatabaseError.EncryptError, ExceptionCodes.DAL_ENCRYPT_CACHE_EXCEPTION_MSG);
             }
             catch (FileIOException fioe)
             {
                 LogHelper.WriteLog(fioe);
 
-                throw new DatabaseException((int)DatabaseError.SaveWriteError, "Error saving cache.");
+                throw new DatabaseException((int)DatabaseError.SaveWriteError, ExceptionCodes.DAL_SAVE_CACHE_EXCEPTION_MSG);
             }
             catch (Exception e)
             {
                 LogHelper.WriteLog(e);
 
-                throw new DatabaseException((int)DatabaseError.SaveWriteError, "Error saving cache.");
+                throw new DatabaseException((int)DatabaseError.SaveWriteError, ExceptionCodes.DAL_SAVE_CACHE_EXCEPTION_MSG);
             }
         }
         #endregion

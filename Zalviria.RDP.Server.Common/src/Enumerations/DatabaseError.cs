@@ -1,3 +1,5 @@
+using Zalviria.RDP.Server.Common.Exceptions;
+
 namespace Zalviria.RDP.Server.Common.Enumerations
 {
 	/// <summary>
@@ -5,16 +7,16 @@ namespace Zalviria.RDP.Server.Common.Enumerations
 	/// </summary>
 	public enum DatabaseError
 	{
-		DeserializeError = 1002,
+		DeserializeError = ExceptionCodes.DAL_DESERIALIZE_CACHE_EXCEPTION_CODE,
 
-		SerializeError = 1003,
+		SerializeError = ExceptionCodes.DAL_SERIALIZE_CACHE_EXCEPTION_CODE,
 
-		EncryptError = 1004,
+		EncryptError = ExceptionCodes.DAL_ENCRYPT_CACHE_EXCEPTION_CODE,
 
-		DecryptError = 1005,
+		DecryptError = ExceptionCodes.DAL_DECRYPT_CACHE_EXCEPTION_CODE,
 
-		LoadReadError = 1006,
+		LoadReadError = ExceptionCodes.DAL_LOAD_CACHE_EXCEPTION_CODE,
 
-		SaveWriteError = 1007,
+		SaveWriteError = ExceptionCodes.DAL_SAVE_CACHE_EXCEPTION_CODE,
 	}
 }

@@ -17,8 +17,8 @@ namespace Zalviria.RDP.Server.Common.Exceptions
 		public const int UPDATE_CACHE_EXCEPTION_CODE = 100;
 		public const string UPDATE_CACHE_EXCEPTION_MSG = "Error updating application cache.";
 		
-		public const int LOAD_CONFIGURATION_GUID_EXCEPTION_CODE = 101;
-		public const string LOAD_CONFIGURATION_GUID_EXCEPTION_MSG = "Error loading configuration guide.";
+		public const int LOAD_CONFIGURATION_GUIDE_EXCEPTION_CODE = 101;
+		public const string LOAD_CONFIGURATION_GUIDE_EXCEPTION_MSG = "Error loading configuration guide.";
 
 		public const int CHECK_APPLICATION_LICENSE_EXCEPTION_CODE = 102;
 		public const string CHECK_APPLICATION_LICENSE_EXCEPTION_MSG = "Error validating application license.";
@@ -103,16 +103,12 @@ namespace Zalviria.RDP.Server.Common.Exceptions
 		public const int BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_CODE = 305;
 		public const string BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_MSG = "Error updating remote user directories in file.";
 
-		/// <summary>
-		/// This constant's message has no BAL_ prefix while its code does, so code and message
-		/// names differ here.
-		/// </summary>
 		public const int BAL_USER_PROFILE_NOT_FOUND_VALIDATION_CODE = 306;
 		/// <summary>
 		/// Holds a "{0}" placeholder and must go through string.Format with the user name; shown
 		/// raw, the braces appear as literal text.
 		/// </summary>
-		public const string USER_PROFILE_NOT_FOUND_VALIDATION_MSG = "User \"{0}\" profile does not exists.\r\n\r\nThe user profile must exist before setting up remote access.";
+		public const string BAL_USER_PROFILE_NOT_FOUND_VALIDATION_MSG = "User \"{0}\" profile does not exists.\r\n\r\nThe user profile must exist before setting up remote access.";
 
 		/// <summary>
 		/// Codes ending in VALIDATION mark a rule the user broke, not an operation that failed, and
