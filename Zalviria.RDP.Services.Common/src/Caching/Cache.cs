@@ -58,18 +58,18 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => ApplicationPath);
                 if (!Contains(key))
                 {
-                    var v = Application.StartupPath;
+                    var path = Application.StartupPath;
                     // Order matters: this specific rewrite must run before the general 'Services\'
                     // one, which would otherwise turn it into 'Server\DataService'. Example:
                     // C:\App\Services\DataService becomes C:\App\Server, and C:\App\Services\Host
                     // becomes C:\App\Server\Host. Replace is case-sensitive, and a path with no
                     // match is kept as is.
-                    v = v.Replace(@"Services\DataService", @"Server");
-                    v = v.Replace(@"Services\", @"Server\");
+                    path = path.Replace(@"Services\DataService", @"Server");
+                    path = path.Replace(@"Services\", @"Server\");
                     // This rewrites a dot-separated folder name, which the backslash replacements
                     // above leave alone: ...Services.DataServiceHost becomes ...Server.APP.
-                    v = v.Replace(@"Services.DataServiceHost", @"Server.APP");
-                    AddItem(key, v);
+                    path = path.Replace(@"Services.DataServiceHost", @"Server.APP");
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -87,8 +87,8 @@ namespace Zalviria.RDP.Services.Common.Caching
                 {
                     // Plain concatenation, so DatabasePath is expected without a trailing
                     // separator; otherwise the result holds a doubled backslash.
-                    var v = DatabasePath + @"\AppInfo.dat";
-                    AddItem(key, v);
+                    var path = DatabasePath + @"\AppInfo.dat";
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -104,8 +104,8 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => DirInfoFile);
                 if (!Contains(key))
                 {
-                    var v = DatabasePath + @"\DirInfo.dat";
-                    AddItem(key, v);
+                    var path = DatabasePath + @"\DirInfo.dat";
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -121,8 +121,8 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => UserInfoFile);
                 if (!Contains(key))
                 {
-                    var v = DatabasePath + @"\Users\{0}\UserInfo.dat";
-                    AddItem(key, v);
+                    var path = DatabasePath + @"\Users\{0}\UserInfo.dat";
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -140,8 +140,8 @@ namespace Zalviria.RDP.Services.Common.Caching
                 {
                     // Uses the same {0} placeholder as UserInfoFile; both files sit in the
                     // per-user folder under UserInfoDirectory.
-                    var v = DatabasePath + @"\Users\{0}\UserActivity.dat";
-                    AddItem(key, v);
+                    var path = DatabasePath + @"\Users\{0}\UserActivity.dat";
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -157,8 +157,8 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => UserInfoDirectory);
                 if (!Contains(key))
                 {
-                    var v = DatabasePath + @"\Users";
-                    AddItem(key, v);
+                    var path = DatabasePath + @"\Users";
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }
@@ -176,14 +176,14 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => DomainOrServerName);
                 if (!Contains(key))
                 {
-                    var v = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "DomainOrServerName");
+                    var name = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_DOMAIN_OR_SERVER_NAME);
                     // A missing, empty or blank registry value falls back to the local machine
                     // name, so this property never returns a blank name.
-                    if (string.IsNullOrWhiteSpace(v))
+                    if (string.IsNullOrWhiteSpace(name))
                     {
-                        v = System.Environment.MachineName;
+                        name = System.Environment.MachineName;
                     }
-                    AddItem(key, v);
+                    AddItem(key, name);
                 }
                 return GetItem<string>(key);
             }
@@ -199,17 +199,16 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => MaintenanceMode);
                 if (!Contains(key))
                 {
-                    var v = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", "MaintenanceMode");
-                    if (string.IsNullOrWhiteSpace(v))
+                    var mode = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_MAINTENANCE_MODE);
+                    if (string.IsNullOrWhiteSpace(mode))
                     {
                         // An absent or blank value means maintenance is off.
-                        v = "False";
+                        mode = "False";
                     }
                     // bool.Parse accepts only True or False, in any case and with surrounding
                     // whitespace. A value such as 1 or yes throws FormatException before AddItem,
                     // so nothing is cached and every read throws again.
-                    var b = bool.Parse(v);
-                    AddItem(key, b);
+                    AddItem(key, bool.Parse(mode));
                 }
                 return GetItem<bool>(key);
             }
@@ -225,11 +224,11 @@ namespace Zalviria.RDP.Services.Common.Caching
                 var key = BuildKey(() => MyDocumentsPath);
                 if (!Contains(key))
                 {
-                    var v = WinUtility.ReadRegistry(Registry.LocalMachine, @"SOFTWARE\Zalviria\RDP", REG_KEY_MY_DOCUMENTS_PATH);
+                    var path = WinUtility.ReadRegistry(Registry.LocalMachine, REG_PATH_ZALVIRIA_RDP, REG_KEY_MY_DOCUMENTS_PATH);
                     // A missing value is cached as an empty string rather than null, so callers
                     // always get a non-null string and the registry is read only once.
-                    v = v ?? string.Empty;
-                    AddItem(key, v);
+                    path = path ?? string.Empty;
+                    AddItem(key, path);
                 }
                 return GetItem<string>(key);
             }

@@ -123,7 +123,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string BAL_UPD_REMOTE_USER_EXCEPTION_MSG = "Error updating remote user.";
 
         /// <summary>
-        /// Exception code for delet remote user exception in business logic.
+        /// Exception code for delete remote user exception in business logic.
         /// </summary>
         public const int BAL_DEL_REMOTE_USER_EXCEPTION_CODE    = 355;
         public const string BAL_DEL_REMOTE_USER_EXCEPTION_MSG = "Error deleting remote user.";
@@ -186,7 +186,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string BAL_UPD_REMOTE_APP_EXCEPTION_MSG = "Error updating remote app.";
 
         /// <summary>
-        /// Exception code for delet remote app exception in business logic.
+        /// Exception code for delete remote app exception in business logic.
         /// </summary>
         public const int BAL_DEL_REMOTE_APP_EXCEPTION_CODE    = 407;
         public const string BAL_DEL_REMOTE_APP_EXCEPTION_MSG = "Error deleting remote app.";
@@ -230,7 +230,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string BAL_UPD_REMOTE_DIR_EXCEPTION_MSG = "Error updating remote dir.";
 
         /// <summary>
-        /// Exception code for delet remote dir exception in business logic.
+        /// Exception code for delete remote dir exception in business logic.
         /// </summary>
         public const int BAL_DEL_REMOTE_DIR_EXCEPTION_CODE    = 457;
         public const string BAL_DEL_REMOTE_DIR_EXCEPTION_MSG = "Error deleting remote dir.";
@@ -392,7 +392,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string DAL_UPD_REMOTE_USER_EXCEPTION_MSG = "Error updating remote user in server.";
 
         /// <summary>
-        /// Exception code for delet remote user exception in data access.
+        /// Exception code for delete remote user exception in data access.
         /// </summary>
         public const int DAL_DEL_REMOTE_USER_EXCEPTION_CODE    = 1157;
         public const string DAL_DEL_REMOTE_USER_EXCEPTION_MSG = "Error deleting remote user from server.";
@@ -466,7 +466,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string DAL_UPD_REMOTE_APP_EXCEPTION_MSG = "Error updating remote app in file.";
 
         /// <summary>
-        /// Exception code for delet remote app exception in data access.
+        /// Exception code for delete remote app exception in data access.
         /// </summary>
         public const int DAL_DEL_REMOTE_APP_EXCEPTION_CODE    = 1207;
         public const string DAL_DEL_REMOTE_APP_EXCEPTION_MSG = "Error deleting remote app from file.";
@@ -521,7 +521,7 @@ namespace Zalviria.RDP.Services.Common.Exceptions
         public const string DAL_UPD_REMOTE_DIR_EXCEPTION_MSG = "Error updating remote dir in file.";
 
         /// <summary>
-        /// Exception code for delet remote dir exception in data access.
+        /// Exception code for delete remote dir exception in data access.
         /// </summary>
         public const int DAL_DEL_REMOTE_DIR_EXCEPTION_CODE    = 1257;
         public const string DAL_DEL_REMOTE_DIR_EXCEPTION_MSG = "Error deleting remote dir from file.";
