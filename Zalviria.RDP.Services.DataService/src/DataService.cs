@@ -14,6 +14,7 @@ using Zalviria.RDP.License;
 using Zalviria.RDP.Security;
 using Zalviria.RDP.Services.BAL;
 using Zalviria.RDP.Services.Common.Caching;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 
@@ -31,10 +32,6 @@ namespace Zalviria.RDP.Services
         #endregion
 
         #region Methods
-
-        #region Authentication
-
-        #endregion
 
         #region System
 
@@ -1368,7 +1365,7 @@ namespace Zalviria.RDP.Services
 
         #endregion
 
-        #region ISystemService Members
+        #region Safe RDP
 
         public ConnectSafeResponse ConnectSafe(ConnectSafeRequest request)
         {
@@ -1381,7 +1378,7 @@ namespace Zalviria.RDP.Services
                 if (Cache.Instance.MaintenanceMode)
                 {
                     response.Status = false;
-                    response.Message = "Server is on maintenance. Please try to connect after some time.";
+                    response.Message = ValidationCodes.SERVER_IS_ON_MAINTENANCE_VALIDATION_MSG;
 
                     return response;
                 }
@@ -1396,7 +1393,7 @@ namespace Zalviria.RDP.Services
                 if (remoteUser == null || !remoteUser.IsProfileExists)
                 {
                     response.Status = false;
-                    response.Message = "User profile not found. Please contact your Administrator.";
+                    response.Message = ValidationCodes.USER_PROFILE_NOT_FOUND_VALIDATION_MSG;
 
                     return response;
                 }
@@ -1404,7 +1401,7 @@ namespace Zalviria.RDP.Services
                 if (!remoteUser.Status)
                 {
                     response.Status = false;
-                    response.Message = "User has been disabled. Please contact your Administrator.";
+                    response.Message = ValidationCodes.USER_IS_DISABLED_VALIDATION_MSG;
 
                     return response;
                 }
@@ -1419,21 +1416,21 @@ namespace Zalviria.RDP.Services
                 if (userConfiguration == null || userConfiguration.Applications == null || userConfiguration.Applications.Count <= 0)
                 {
                     response.Status = false;
-                    response.Message = "User settings not found. Please contact your Administrator.";
+                    response.Message = ValidationCodes.USER_SETTINGS_NOT_FOUND_VALIDATION_MSG;
 
                     return response;
                 }
 
                 if (userConfiguration.MachineLimitationApplied)
                 {
-                    var accessedAllowedToMachine = userConfiguration.AccessAllowedToMachine;
+                    var accessAllowedToMachine = userConfiguration.AccessAllowedToMachine;
 
-                    if (!accessedAllowedToMachine.ToLower().Contains(request.MachineName.ToLower()) &&
-                        !accessedAllowedToMachine.ToLower().Contains(request.MachineCode.ToLower()) &&
-                        !(request.MacAddresses != null && request.MacAddresses.Contains(accessedAllowedToMachine)))
+                    if (!accessAllowedToMachine.ToLower().Contains(request.MachineName.ToLower()) &&
+                        !accessAllowedToMachine.ToLower().Contains(request.MachineCode.ToLower()) &&
+                        !(request.MacAddresses != null && request.MacAddresses.Contains(accessAllowedToMachine)))
                     {
                         response.Status = false;
-                        response.Message = "You can not login to server from this machine or network due to hardware limitation policy.";
+                        response.Message = ValidationCodes.HARDWARE_LIMITATION_VALIDATION_MSG;
 
                         return response;
                     }
@@ -1441,8 +1438,6 @@ namespace Zalviria.RDP.Services
 
                 if (userConfiguration.TimeLimitationApplied)
                 {
-                    var startTime = DateTime.MinValue;
-
                     var nowDateTime = DateTime.Now;
 
                     var now = new DateTime(2013, 01, 03, nowDateTime.Hour, nowDateTime.Minute, nowDateTime.Second);
@@ -1450,7 +1445,7 @@ namespace Zalviria.RDP.Services
                     if (!(now >= userConfiguration.AccessAllowedFrom && now <= userConfiguration.AccessAllowedTill))
                     {
                         response.Status = false;
-                        response.Message = "You can not login to server at this moment due to time limitation policy.";
+                        response.Message = ValidationCodes.TIME_LIMITATION_VALIDATION_MSG;
 
                         return response;
                     }
@@ -1508,7 +1503,7 @@ namespace Zalviria.RDP.Services
                 if (WindowsRdsMgmt.Instance.IsSessionActive(request.Username, request.MachineName))
                 {
                     response.Status = false;
-                    response.Message = "Someone is already logged in to server with specified username.";
+                    response.Message = ValidationCodes.USER_ALREADY_LOGGED_IN_VALIDATION_MSG;
 
                     return response;
                 }
