@@ -15,6 +15,7 @@ using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 using Zalviria.RDP.Services.Common.Caching;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Logging;
 
 namespace Zalviria.RDP.Services.DAL
@@ -84,7 +85,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DeserializationException(1301, "Error deserialize remote activity.");
+                throw new DeserializationException(ExceptionCodes.DAL_DESERIALIZE_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_DESERIALIZE_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
 
             return activities;
@@ -112,7 +113,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new SerializationException(1300, "Error serializing remote activity.");
+                throw new SerializationException(ExceptionCodes.DAL_SERIALIZE_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_SERIALIZE_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
         }
 
@@ -142,7 +143,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1302, "Error listing remote activities from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
             return ret;
         }
@@ -165,7 +166,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1303, "Error fetching remote activity from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_GET_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_GET_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
 
             return ret;
@@ -188,7 +189,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1305, "Error adding remote activity to file.");
+                throw new DatabaseException(ExceptionCodes.DAL_INS_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_INS_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
         }
 
@@ -220,7 +221,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1306, "Error updating remote activity in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
         }
     }

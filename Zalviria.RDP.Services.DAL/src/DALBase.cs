@@ -7,6 +7,7 @@ using System.Security.Cryptography;
 using Zalviria.Data.FileSystem;
 using Zalviria.Logging;
 using Zalviria.RDP.Services.Common.Caching;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 
@@ -105,10 +106,10 @@ namespace Zalviria.RDP.Services.DAL {
                 result = this.Decrypt(base.Read());
             } catch (DecryptionException decryptionExc) {
                 LogHelper.WriteLog(decryptionExc);
-                throw new DecryptionException(103, "Error decrypting the data.");
+                throw new DecryptionException(ExceptionCodes.FILE_DATA_DECRYPT_EXCEPTION_CODE, ExceptionCodes.FILE_DATA_DECRYPT_EXCEPTION_MSG);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new FileIOException(100, "Error reading data from file.");
+                throw new FileIOException(ExceptionCodes.FILE_DATA_READ_EXCEPTION_CODE, ExceptionCodes.FILE_DATA_READ_EXCEPTION_MSG);
             }
 
             return result;
@@ -123,10 +124,10 @@ namespace Zalviria.RDP.Services.DAL {
                 base.Write(this.Encrypt(data));
             } catch (EncryptionException encryptionExc) {
                 LogHelper.WriteLog(encryptionExc);
-                throw new EncryptionException(102, "Error encrypting the data.");
+                throw new EncryptionException(ExceptionCodes.FILE_DATA_ENCRYPT_EXCEPTION_CODE, ExceptionCodes.FILE_DATA_ENCRYPT_EXCEPTION_MSG);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new FileIOException(101, "Error writing data to file.");
+                throw new FileIOException(ExceptionCodes.FILE_DATA_WRITE_EXCEPTION_CODE, ExceptionCodes.FILE_DATA_WRITE_EXCEPTION_MSG);
             }
         }
 

@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Services.Common.Caching;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 
@@ -61,7 +62,7 @@ namespace Zalviria.RDP.Services.DAL {
                 throw exc;
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DeserializationException(1201, "Error deserialize remote app.");
+                throw new DeserializationException(ExceptionCodes.DAL_DESERIALIZE_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_DESERIALIZE_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return result;
@@ -81,7 +82,7 @@ namespace Zalviria.RDP.Services.DAL {
                 throw exc;
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new SerializationException(1200, "Error serializing remote app.");
+                throw new SerializationException(ExceptionCodes.DAL_SERIALIZE_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_SERIALIZE_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 
@@ -123,7 +124,7 @@ namespace Zalviria.RDP.Services.DAL {
                 }
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1202, "Error listing remote apps from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return result;
@@ -143,7 +144,7 @@ namespace Zalviria.RDP.Services.DAL {
                 result = apps.FirstOrDefault(t => t.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase));
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1203, "Error fetching remote app from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_GET_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_GET_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return result;
@@ -163,7 +164,7 @@ namespace Zalviria.RDP.Services.DAL {
                 result = apps.Any(t => t.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase));
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1204, "Error checking remote app existence in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return result;
@@ -182,7 +183,7 @@ namespace Zalviria.RDP.Services.DAL {
                 this.Write(apps);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1205, "Error adding remote app to file.");
+                throw new DatabaseException(ExceptionCodes.DAL_INS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_INS_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 
@@ -203,7 +204,7 @@ namespace Zalviria.RDP.Services.DAL {
                 this.Write(apps);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1206, "Error updating remote app in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 
@@ -222,7 +223,7 @@ namespace Zalviria.RDP.Services.DAL {
                 this.Write(apps);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1207, "Error deleting remote app from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_DEL_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.DAL_DEL_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 

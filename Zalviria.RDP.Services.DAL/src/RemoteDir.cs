@@ -14,6 +14,7 @@ using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 using Zalviria.RDP.Services.Common.Caching;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Logging;
 
 namespace Zalviria.RDP.Services.DAL
@@ -80,7 +81,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DeserializationException(1251, "Error deserialize remote dir.");
+                throw new DeserializationException(ExceptionCodes.DAL_DESERIALIZE_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_DESERIALIZE_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return ret;
@@ -105,7 +106,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new SerializationException(1250, "Error serializing remote dir.");
+                throw new SerializationException(ExceptionCodes.DAL_SERIALIZE_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_SERIALIZE_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
 
@@ -147,7 +148,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1252, "Error listing remote dirs from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return remoteDirs;
@@ -172,7 +173,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1253, "Error fetching remote dir from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_GET_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_GET_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return remoteDir;
@@ -198,7 +199,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1254, "Error checking remote dir existence in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return ret;
@@ -221,7 +222,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1255, "Error adding remote dir to file.");
+                throw new DatabaseException(ExceptionCodes.DAL_INS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_INS_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
 
@@ -245,7 +246,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1256, "Error updating remote dir in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
 
@@ -266,7 +267,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1257, "Error deleting remote dir from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_DEL_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_DEL_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
     }

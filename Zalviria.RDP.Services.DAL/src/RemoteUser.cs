@@ -13,6 +13,7 @@ using Zalviria.Win.Core;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Security;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Logging;
 
 namespace Zalviria.RDP.Services.DAL
@@ -122,7 +123,7 @@ namespace Zalviria.RDP.Services.DAL
                 LogHelper.WriteLog(ex);
                 // The original exception reaches only the log; callers get code 1152 and a fixed
                 // message.
-                throw new DatabaseException(1152, "Error listing remote users from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_USER_EXCEPTION_MSG);
             }
 
             return remoteUsers;
@@ -159,7 +160,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1153, "Error fetching remote user from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_GET_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_GET_REMOTE_USER_EXCEPTION_MSG);
             }
 
             // The return value is never null: either the user was built or an exception was
@@ -190,7 +191,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1154, "Error checking remote user existence in server.");
+                throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_USER_EXCEPTION_MSG);
             }
 
             return ret;
@@ -221,7 +222,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1155, "Error adding remote user to server.");
+                throw new DatabaseException(ExceptionCodes.DAL_INS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_INS_REMOTE_USER_EXCEPTION_MSG);
             }
         }
 
@@ -249,7 +250,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1156, "Error updating remote user in server.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_USER_EXCEPTION_MSG);
             }
         }
 
@@ -278,7 +279,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1158, "Error changing remote user password in server.");
+                throw new DatabaseException(ExceptionCodes.DAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_CODE, ExceptionCodes.DAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_MSG);
             }
         }
 
@@ -301,7 +302,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1159, "Error listing windows group from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
             return grps;
@@ -328,7 +329,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1160, "Error ensuring windows group from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_ENSURE_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.DAL_ENSURE_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
             return result;

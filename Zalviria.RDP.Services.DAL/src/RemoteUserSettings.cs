@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Services.Common.Caching;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.Win.Core.Utilities;
 
@@ -83,7 +84,7 @@ namespace Zalviria.RDP.Services.DAL {
                 throw exc;
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DeserializationException(1101, "Error deserializing remote user settings.");
+                throw new DeserializationException(ExceptionCodes.DAL_DESERIALIZE_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_DESERIALIZE_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
 
             return result;
@@ -103,7 +104,7 @@ namespace Zalviria.RDP.Services.DAL {
                 throw exc;
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new SerializationException(1100, "Error serializing remote user settings.");
+                throw new SerializationException(ExceptionCodes.DAL_SERIALIZE_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_SERIALIZE_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -129,7 +130,7 @@ namespace Zalviria.RDP.Services.DAL {
                 }
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1102, "Error loading remote user settings from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
 
             return result;
@@ -157,7 +158,7 @@ namespace Zalviria.RDP.Services.DAL {
                 this.Write(users, remoteUserSettings.Name);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1103, "Error saving remote user settings to file.");
+                throw new DatabaseException(ExceptionCodes.DAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -177,7 +178,7 @@ namespace Zalviria.RDP.Services.DAL {
                 }
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1104, "Error deleting remote user settings from file.");
+                throw new DatabaseException(ExceptionCodes.DAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -192,7 +193,7 @@ namespace Zalviria.RDP.Services.DAL {
                 return Directory.Exists(directoryName);
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1105, "Error checking remote user settings in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -232,7 +233,7 @@ namespace Zalviria.RDP.Services.DAL {
                 }
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1106, "Error updating remote user applications in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_MSG);
             }
         }
 
@@ -272,7 +273,7 @@ namespace Zalviria.RDP.Services.DAL {
                 }
             } catch (Exception exc) {
                 LogHelper.WriteLog(exc);
-                throw new DatabaseException(1107, "Error updating remote user directories in file.");
+                throw new DatabaseException(ExceptionCodes.DAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_CODE, ExceptionCodes.DAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_MSG);
             }
         }
 

@@ -11,6 +11,7 @@ using Zalviria.Win.Core.Exceptions;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Common.Enumerations;
 using Zalviria.RDP.Security;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Logging;
 
 namespace Zalviria.RDP.Services.DAL
@@ -109,7 +110,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1350, "Error listing user sessions from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_SESSION_EXCEPTION_MSG);
             }
 
             return sessionList;
@@ -130,7 +131,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1351, "Error logging off user session from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_LOGOFF_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.DAL_LOGOFF_REMOTE_SESSION_EXCEPTION_MSG);
             }
         }
 
@@ -149,7 +150,7 @@ namespace Zalviria.RDP.Services.DAL
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new DatabaseException(1352, "Error disconnecting user session from server.");
+                throw new DatabaseException(ExceptionCodes.DAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.DAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_MSG);
             }
         }
     }
