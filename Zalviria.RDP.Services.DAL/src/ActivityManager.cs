@@ -73,8 +73,8 @@ namespace Zalviria.RDP.Services.DAL
                 // The username is substituted into the UserActivityFile format string, and the
                 // result is set on the inherited FileName before base.Read is called.
                 this.FileName = string.Format(Cache.Instance.UserActivityFile, username);
-                var xmlStream = base.Read();
-                activities = WinUtility.DeserializeList<ERemoteActivity>(xmlStream);
+                var xml = base.Read();
+                activities = WinUtility.DeserializeList<ERemoteActivity>(xml);
             }
             catch (BaseException ex)
             {
@@ -102,8 +102,8 @@ namespace Zalviria.RDP.Services.DAL
             {
                 this.FileName = string.Format(Cache.Instance.UserActivityFile, username);
                 // ToList copies the incoming IList into the List that SerializeList takes.
-                var xmlstream = WinUtility.SerializeList<ERemoteActivity>(activities.ToList());
-                base.Write(xmlstream);
+                var xml = WinUtility.SerializeList<ERemoteActivity>(activities.ToList());
+                base.Write(xml);
             }
             catch (BaseException ex)
             {
@@ -123,21 +123,21 @@ namespace Zalviria.RDP.Services.DAL
         /// <returns>List of remote activities.</returns>
         public IList<ERemoteActivity> List()
         {
-            List<ERemoteActivity> ret = null;
+            List<ERemoteActivity> activities = null;
 
             try
             {
-                ret = new List<ERemoteActivity>();
+                activities = new List<ERemoteActivity>();
 
                 // Each subdirectory name is used as a username. A failure reading any one of them
                 // aborts the whole listing with DatabaseException 1302, and no partial list is
                 // returned.
-                DirectoryInfo di = new DirectoryInfo(Cache.Instance.UserInfoDirectory);
-                var dirs = di.Exists ? di.GetDirectories() : new DirectoryInfo[0];
-                foreach (var d in dirs)
+                DirectoryInfo usersDir = new DirectoryInfo(Cache.Instance.UserInfoDirectory);
+                var dirs = usersDir.Exists ? usersDir.GetDirectories() : new DirectoryInfo[0];
+                foreach (var dir in dirs)
                 {
                     // Records are concatenated in directory order, with no sorting across users.
-                    ret.AddRange(this.Read(d.Name));
+                    activities.AddRange(this.Read(dir.Name));
                 }
             }
             catch (Exception ex)
@@ -145,23 +145,23 @@ namespace Zalviria.RDP.Services.DAL
                 LogHelper.WriteLog(ex);
                 throw new DatabaseException(ExceptionCodes.DAL_LIST_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
-            return ret;
+            return activities;
         }
 
         /// <summary>
-        /// Fatch the remote activities of the specified user.
+        /// Fetch the remote activities of the specified user.
         /// </summary>
         /// <param name="username">The username.</param>
         /// <returns>List of remote activities.</returns>
         public IList<ERemoteActivity> Get(string username)
         {
-            IList<ERemoteActivity> ret = null;
+            IList<ERemoteActivity> activities = null;
 
             try
             {
                 // Any failure from Read, including the wrapped exceptions, is logged again and
                 // replaced by DatabaseException 1303.
-                ret = this.Read(username);
+                activities = this.Read(username);
             }
             catch (Exception ex)
             {
@@ -169,7 +169,7 @@ namespace Zalviria.RDP.Services.DAL
                 throw new DatabaseException(ExceptionCodes.DAL_GET_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.DAL_GET_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
 
-            return ret;
+            return activities;
         }
 
         /// <summary>

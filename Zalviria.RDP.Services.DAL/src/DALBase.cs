@@ -65,10 +65,7 @@ namespace Zalviria.RDP.Services.DAL {
         /// <param name="data">The plain text data to encrypt.</param>
         /// <returns>The encrypted data.</returns>
         private string Encrypt(string data) {
-            string result = string.Empty;
-            result = CryptoUtility.Encrypt(data, PASS_PHRASE, SALT_VALUE, HASH_ALGORITHM, PASSWORD_ITERATIONS, INIT_VECTOR, KEY_SIZE);
-
-            return result;
+            return CryptoUtility.Encrypt(data, PASS_PHRASE, SALT_VALUE, HASH_ALGORITHM, PASSWORD_ITERATIONS, INIT_VECTOR, KEY_SIZE);
         }
 
         /// <summary>
@@ -77,10 +74,7 @@ namespace Zalviria.RDP.Services.DAL {
         /// <param name="data">The encrypted string to decrypt.</param>
         /// <returns>The plain text data.</returns>
         private string Decrypt(string data) {
-            string result = string.Empty;
-            result = CryptoUtility.Decrypt(data, PASS_PHRASE, SALT_VALUE, HASH_ALGORITHM, PASSWORD_ITERATIONS, INIT_VECTOR, KEY_SIZE);
-
-            return result;
+            return CryptoUtility.Decrypt(data, PASS_PHRASE, SALT_VALUE, HASH_ALGORITHM, PASSWORD_ITERATIONS, INIT_VECTOR, KEY_SIZE);
         }
 
         #endregion

@@ -20,7 +20,7 @@ using Zalviria.Logging;
 namespace Zalviria.RDP.Services.DAL
 {
     /// <summary>
-    /// Provides convenient methods for maniuplating remote directories
+    /// Provides convenient methods for manipulating remote directories
     /// </summary>
     public class RemoteDir : DALBase, IDisposable
     {
@@ -64,13 +64,13 @@ namespace Zalviria.RDP.Services.DAL
         /// <returns>List of remote directories.</returns>
         private new IList<ERemoteDir> Read()
         {
-            IList<ERemoteDir> ret = null;
+            IList<ERemoteDir> dirs = null;
 
             try
             {
                 this.FileName = Cache.Instance.DirInfoFile;
-                var xmlStream = base.Read();
-                ret = WinUtility.DeserializeList<ERemoteDir>(xmlStream);
+                var xml = base.Read();
+                dirs = WinUtility.DeserializeList<ERemoteDir>(xml);
             }
             catch (BaseException ex)
             {
@@ -84,7 +84,7 @@ namespace Zalviria.RDP.Services.DAL
                 throw new DeserializationException(ExceptionCodes.DAL_DESERIALIZE_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_DESERIALIZE_REMOTE_DIR_EXCEPTION_MSG);
             }
 
-            return ret;
+            return dirs;
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace Zalviria.RDP.Services.DAL
             {
                 this.FileName = Cache.Instance.DirInfoFile;
                 // ToList copies the list so that it can be handed to SerializeList.
-                var xmlstream = WinUtility.SerializeList<ERemoteDir>(dirs.ToList());
-                base.Write(xmlstream);
+                var xml = WinUtility.SerializeList<ERemoteDir>(dirs.ToList());
+                base.Write(xml);
             }
             catch (BaseException ex)
             {
@@ -155,7 +155,7 @@ namespace Zalviria.RDP.Services.DAL
         }
 
         /// <summary>
-        /// Fatchs the specified name.
+        /// Fetches the specified name.
         /// </summary>
         /// <param name="name">Name of the remote directory.</param>
         /// <returns>Instance of remote directory.</returns>
@@ -188,13 +188,13 @@ namespace Zalviria.RDP.Services.DAL
         /// </returns>
         public bool Exists(string name)
         {
-            var ret = false;
+            var exists = false;
 
             try
             {
                 IList<ERemoteDir> remoteDirs = Read();
                 // Uses the same case-insensitive name match as Get.
-                ret = remoteDirs.Any(t => t.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase));
+                exists = remoteDirs.Any(t => t.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase));
             }
             catch (Exception ex)
             {
@@ -202,7 +202,7 @@ namespace Zalviria.RDP.Services.DAL
                 throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_DIR_EXCEPTION_MSG);
             }
 
-            return ret;
+            return exists;
         }
 
         /// <summary>

@@ -73,25 +73,25 @@ namespace Zalviria.RDP.Services.DAL
                 IList<ERemoteUser> users = null;
                 // A single WindowsUserMgmt instance serves both the user listing and every
                 // per-user property lookup, and it is disposed before filtering starts.
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // ListUsers yields key/value pairs, and each pair's Value is passed as the
                     // first argument and its Key as the second to ListUserProperties.
-                    var usernames = usermgmt.ListUsers(groups);
+                    var members = userMgmt.ListUsers(groups);
                     users = new List<ERemoteUser>();
-                    foreach (var username in usernames)
+                    foreach (var member in members)
                     {
-                        var propertis = usermgmt.ListUserProperties(username.Value, username.Key);
+                        var properties = userMgmt.ListUserProperties(member.Value, member.Key);
                         var user = new ERemoteUser();
                         // Missing keys become empty strings, so the filter below can call ToLower
                         // on Name, Display, Desc and Group without meeting null from this mapping.
-                        user.Name = propertis.ContainsKey("Name") ? propertis["Name"] : string.Empty;
-                        user.Display = propertis.ContainsKey("FullName") ? propertis["FullName"] : string.Empty;
-                        user.Desc = propertis.ContainsKey("Description") ? propertis["Description"] : string.Empty;
-                        user.Group = propertis.ContainsKey("GroupName") ? propertis["GroupName"] : string.Empty;
+                        user.Name = properties.ContainsKey("Name") ? properties["Name"] : string.Empty;
+                        user.Display = properties.ContainsKey("FullName") ? properties["FullName"] : string.Empty;
+                        user.Desc = properties.ContainsKey("Description") ? properties["Description"] : string.Empty;
+                        user.Group = properties.ContainsKey("GroupName") ? properties["GroupName"] : string.Empty;
                         // A missing Enabled key counts as enabled; a value bool.Parse cannot read
                         // throws and surfaces as DatabaseException 1152.
-                        user.Status = propertis.ContainsKey("Enabled") ? bool.Parse(propertis["Enabled"]) : true;
+                        user.Status = properties.ContainsKey("Enabled") ? bool.Parse(properties["Enabled"]) : true;
                         users.Add(user);
                     }
                 }
@@ -141,20 +141,20 @@ namespace Zalviria.RDP.Services.DAL
 
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // Get passes group first and username second, as given by its own parameters.
-                    var propertis = usermgmt.ListUserProperties(group, username);
+                    var properties = userMgmt.ListUserProperties(group, username);
                     remoteUser = new ERemoteUser();
-                    remoteUser.Name = propertis.ContainsKey("Name") ? propertis["Name"] : string.Empty;
-                    remoteUser.Display = propertis.ContainsKey("FullName") ? propertis["FullName"] : string.Empty;
-                    remoteUser.Desc = propertis.ContainsKey("Description") ? propertis["Description"] : string.Empty;
-                    remoteUser.Group = propertis.ContainsKey("GroupName") ? propertis["GroupName"] : string.Empty;
-                    remoteUser.Status = propertis.ContainsKey("Enabled") ? bool.Parse(propertis["Enabled"]) : true;
+                    remoteUser.Name = properties.ContainsKey("Name") ? properties["Name"] : string.Empty;
+                    remoteUser.Display = properties.ContainsKey("FullName") ? properties["FullName"] : string.Empty;
+                    remoteUser.Desc = properties.ContainsKey("Description") ? properties["Description"] : string.Empty;
+                    remoteUser.Group = properties.ContainsKey("GroupName") ? properties["GroupName"] : string.Empty;
+                    remoteUser.Status = properties.ContainsKey("Enabled") ? bool.Parse(properties["Enabled"]) : true;
                     // CanNotChangePassword and ProfileExists are read only here, not in List, and
                     // both default to false when the key is absent.
-                    remoteUser.CanNotChangePassword = propertis.ContainsKey("CanNotChangePassword") ? bool.Parse(propertis["CanNotChangePassword"]) : false;
-                    remoteUser.IsProfileExists = propertis.ContainsKey("ProfileExists") ? bool.Parse(propertis["ProfileExists"]) : false;
+                    remoteUser.CanNotChangePassword = properties.ContainsKey("CanNotChangePassword") ? bool.Parse(properties["CanNotChangePassword"]) : false;
+                    remoteUser.IsProfileExists = properties.ContainsKey("ProfileExists") ? bool.Parse(properties["ProfileExists"]) : false;
                 }
             }
             catch (Exception ex)
@@ -178,14 +178,14 @@ namespace Zalviria.RDP.Services.DAL
         /// </returns>
         public bool Exists(string group, string username)
         {
-            bool ret = false;
+            bool exists = false;
             try
             {
-                using (WindowsUserMgmt usermgmt = new WindowsUserMgmt())
+                using (WindowsUserMgmt userMgmt = new WindowsUserMgmt())
                 {
                     // The existence check is delegated entirely to ExistsUser; this method only
                     // adds logging and error-code wrapping.
-                    ret = usermgmt.ExistsUser(group, username);
+                    exists = userMgmt.ExistsUser(group, username);
                 }
             }
             catch (Exception ex)
@@ -194,7 +194,7 @@ namespace Zalviria.RDP.Services.DAL
                 throw new DatabaseException(ExceptionCodes.DAL_EXISTS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.DAL_EXISTS_REMOTE_USER_EXCEPTION_MSG);
             }
 
-            return ret;
+            return exists;
         }
 
         /// <summary>
@@ -205,11 +205,11 @@ namespace Zalviria.RDP.Services.DAL
         {
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // All fields go to AddUser as they stand, with no validation or trimming in
                     // this layer.
-                    usermgmt.AddUser(user.Name, user.Password, user.Desc, user.Display, user.Group, user.Status, user.CanNotChangePassword);
+                    userMgmt.AddUser(user.Name, user.Password, user.Desc, user.Display, user.Group, user.Status, user.CanNotChangePassword);
                 }
             }
             catch (SecurityException ex)
@@ -234,11 +234,11 @@ namespace Zalviria.RDP.Services.DAL
         {
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // The last argument is the negation of IsProfileExists, so a user read with
                     // ProfileExists true is passed with false.
-                    usermgmt.EditUser(user.Name, user.Password, user.Desc, user.Display, user.Group, user.Status,
+                    userMgmt.EditUser(user.Name, user.Password, user.Desc, user.Display, user.Group, user.Status,
                         user.CanNotChangePassword, !user.IsProfileExists);
                 }
             }
@@ -264,11 +264,11 @@ namespace Zalviria.RDP.Services.DAL
         {
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // The old and new passwords are passed straight to ChangePassword for the
                     // named account.
-                    usermgmt.ChangePassword(username, oldPassword, newPassword);
+                    userMgmt.ChangePassword(username, oldPassword, newPassword);
                 }
             }
             catch (SecurityException ex)
@@ -289,14 +289,14 @@ namespace Zalviria.RDP.Services.DAL
         /// <returns>List of window groups.</returns>
         public IList<string> ListGroup()
         {
-            IList<string> grps = null;
+            IList<string> groups = null;
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // Returns the list exactly as ListGroups gives it, with no sorting or
                     // filtering here.
-                    grps = usermgmt.ListGroups();
+                    groups = userMgmt.ListGroups();
                 }
             }
             catch (Exception ex)
@@ -305,7 +305,7 @@ namespace Zalviria.RDP.Services.DAL
                 throw new DatabaseException(ExceptionCodes.DAL_LIST_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.DAL_LIST_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
-            return grps;
+            return groups;
         }
 
         /// <summary>
@@ -319,11 +319,11 @@ namespace Zalviria.RDP.Services.DAL
             IList<string> result = null;
             try
             {
-                using (var usermgmt = new WindowsUserMgmt())
+                using (var userMgmt = new WindowsUserMgmt())
                 {
                     // The result is whatever EnsureGroups returns for the given names; any failure
                     // is reported as code 1160.
-                    result = usermgmt.EnsureGroups(groups);
+                    result = userMgmt.EnsureGroups(groups);
                 }
             }
             catch (Exception ex)

@@ -49,18 +49,18 @@ namespace Zalviria.RDP.Services.DAL {
 
         private IList<string> ConfiguredUsers {
             get {
-                IList<string> t = new List<string>();
+                IList<string> users = new List<string>();
 
                 DirectoryInfo rootDir = new DirectoryInfo(Cache.Instance.UserInfoDirectory);
                 DirectoryInfo[] dirs = rootDir.Exists ? rootDir.GetDirectories() : new DirectoryInfo[0];
 
                 foreach (DirectoryInfo dir in dirs) {
                     if (File.Exists(string.Format(Cache.Instance.UserInfoFile, dir.Name))) {
-                        t.Add(dir.Name);
+                        users.Add(dir.Name);
                     }
                 }
 
-                return t;
+                return users;
             }
         }
 

@@ -17,7 +17,7 @@ using Zalviria.Logging;
 namespace Zalviria.RDP.Services.DAL
 {
     /// <summary>
-    /// Provides convient methods for maniuplating remote session
+    /// Provides convenient methods for manipulating remote session
     /// </summary>
     public class SessionManager : DALBase, IDisposable
     {
@@ -72,26 +72,26 @@ namespace Zalviria.RDP.Services.DAL
                 // list, never null.
                 if (sessions == null || sessions.Count <= 0) return sessionList;
 
-                IEnumerable<WindowsRdsMgmt.RemoteSession> data = null;
+                IEnumerable<WindowsRdsMgmt.RemoteSession> matchingSessions = null;
                 // SessionState.Active selects Active connections and Disconnected selects Disconnected
                 // ones; any other SessionState value applies no filter and returns all sessions.
                 if (state == SessionState.Active)
                 {
-                    data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Active);
+                    matchingSessions = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Active);
                 }
                 else if (state == SessionState.Disconnected)
                 {
-                    data = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Disconnected);
+                    matchingSessions = sessions.Where(t => t.State == WindowsRdsMgmt.ConnectionState.Disconnected);
                 }
                 else
                 {
-                    data = sessions;
+                    matchingSessions = sessions;
                 }
 
                 // The Where filter is lazy and is only evaluated while this loop enumerates it.
-                foreach (var session in data)
+                foreach (var session in matchingSessions)
                 {
-                    var remote = new ERemoteSession
+                    var remoteSession = new ERemoteSession
                     {
                         Username = session.UserName,
                         SessionID = session.SessionID,
@@ -104,7 +104,7 @@ namespace Zalviria.RDP.Services.DAL
                         State = Enum.GetName(typeof(WindowsRdsMgmt.ConnectionState), session.State)
                     };
 
-                    sessionList.Add(remote);
+                    sessionList.Add(remoteSession);
                 }
             }
             catch (Exception ex)
