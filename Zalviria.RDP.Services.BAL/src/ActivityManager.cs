@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using DAL = Zalviria.RDP.Services.DAL;
 
@@ -56,12 +57,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(502, "Error listing user activities.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(502, "Error listing user activities.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
 
             return eRemoteActivities;
@@ -85,12 +86,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(503, "Error fetching user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(503, "Error fetching user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
 
             return eRemoteActivities;
@@ -112,12 +113,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(504, "Error adding user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(504, "Error adding user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
         }
 
@@ -137,12 +138,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(505, "Error updating user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(505, "Error updating user activity.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_ACTIVITY_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_ACTIVITY_EXCEPTION_MSG);
             }
         }
     }

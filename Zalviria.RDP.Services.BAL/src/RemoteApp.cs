@@ -13,6 +13,7 @@ using System.Linq;
 using Zalviria.Logging;
 using Zalviria.Win.Core.Exceptions;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 
 namespace Zalviria.RDP.Services.BAL
 {
@@ -97,12 +98,12 @@ namespace Zalviria.RDP.Services.BAL
                 // replaced by the same code 402, so callers get one error type and the cause is
                 // kept only in the log.
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(402, "Error listing remote apps.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(402, "Error listing remote apps.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return applications;
@@ -129,12 +130,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dEx)
             {
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(403, "Error fetching remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(403, "Error fetching remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return remoteApp;
@@ -159,12 +160,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dEx)
             {
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(404, "Error checking remote app existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(404, "Error checking remote app existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_MSG);
             }
 
             return exists;
@@ -183,7 +184,7 @@ namespace Zalviria.RDP.Services.BAL
                 // reported as 405.
                 if (this.Exists(remoteApp.Name))
                 {
-                    throw new ValidationException("Application already exists with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_APP_ALREADY_EXISTS_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteApp app = new DAL.RemoteApp())
@@ -201,12 +202,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dEx)
             {
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(405, "Error adding remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(405, "Error adding remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 
@@ -222,7 +223,7 @@ namespace Zalviria.RDP.Services.BAL
                 // ValidationException, which is logged and rethrown unwrapped like in Add.
                 if (!this.Exists(remoteApp.Name))
                 {
-                    throw new ValidationException("Application does not exist with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_APP_DOES_NOT_EXIST_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteApp app = new DAL.RemoteApp())
@@ -246,12 +247,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dEx)
             {
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(406, "Error updating remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(406, "Error updating remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_MSG);
             }
         }
 
@@ -275,12 +276,12 @@ namespace Zalviria.RDP.Services.BAL
                 // Any failure from the delete, database or otherwise, is logged and reported under
                 // code 407.
                 LogHelper.WriteLog(dEx);
-                throw new BusinessException(407, "Error deleting remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(407, "Error deleting remote app.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_MSG);
             }
         }
     }

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using DAL = Zalviria.RDP.Services.DAL;
 
@@ -70,12 +71,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(452, "Error listing remote dirs.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(452, "Error listing remote dirs.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return eRemoteDirs;
@@ -98,12 +99,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(453, "Error fetching remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(453, "Error fetching remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return eRemoteDir;
@@ -126,12 +127,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(454, "Error checking remote dir existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(454, "Error checking remote dir existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_DIR_EXCEPTION_MSG);
             }
 
             return exists;
@@ -147,7 +148,7 @@ namespace Zalviria.RDP.Services.BAL
             {
                 if (Exists(remoteDir.Name))
                 {
-                    throw new ValidationException("Directory already exists with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_DIR_ALREADY_EXISTS_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteDir remoteDirDAL = new DAL.RemoteDir())
@@ -163,12 +164,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(455, "Error adding remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(455, "Error adding remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
 
@@ -183,7 +184,7 @@ namespace Zalviria.RDP.Services.BAL
             {
                 if (!Exists(remoteDir.Name))
                 {
-                    throw new ValidationException("Directory does not exist with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_DIR_DOES_NOT_EXIST_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteDir remoteDirDAL = new DAL.RemoteDir())
@@ -206,12 +207,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(456, "Error updating remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(456, "Error updating remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
 
@@ -231,12 +232,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(457, "Error deleting remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_DIR_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(457, "Error deleting remote dir.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_DIR_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_DIR_EXCEPTION_MSG);
             }
         }
     }

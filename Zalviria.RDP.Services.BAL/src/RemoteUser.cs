@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using DAL = Zalviria.RDP.Services.DAL;
 
@@ -73,12 +74,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(350, "Error listing remote users.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_USER_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(350, "Error listing remote users.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_USER_EXCEPTION_MSG);
             }
 
             return eRemoteUsers;
@@ -102,12 +103,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(351, "Error fetching remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_USER_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(351, "Error fetching remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_USER_EXCEPTION_MSG);
             }
 
             return eRemoteUser;
@@ -127,12 +128,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(352, "Error checking remote user existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_USER_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(352, "Error checking remote user existence.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_USER_EXCEPTION_MSG);
             }
 
             return exists;
@@ -151,7 +152,7 @@ namespace Zalviria.RDP.Services.BAL
                 // passes through these catch clauses and is logged a second time.
                 if (Exists(remoteUser.Group, remoteUser.Name))
                 {
-                    throw new ValidationException("User already exists with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_USER_ALREADY_EXISTS_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
@@ -172,12 +173,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(353, "Error adding remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_USER_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(353, "Error adding remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_USER_EXCEPTION_MSG);
             }
         }
 
@@ -192,7 +193,7 @@ namespace Zalviria.RDP.Services.BAL
             {
                 if (!Exists(remoteUser.Group, remoteUser.Name))
                 {
-                    throw new ValidationException("User does not exist with specified name.");
+                    throw new ValidationException(ValidationCodes.REMOTE_USER_DOES_NOT_EXIST_VALIDATION_MSG);
                 }
 
                 using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
@@ -213,12 +214,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(354, "Error updating remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(354, "Error updating remote user.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_EXCEPTION_MSG);
             }
         }
 
@@ -249,12 +250,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(356, "Error changing remote user password.");
+                throw new BusinessException(ExceptionCodes.BAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_CODE, ExceptionCodes.BAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(356, "Error changing remote user password.");
+                throw new BusinessException(ExceptionCodes.BAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_CODE, ExceptionCodes.BAL_CHANGE_REMOTE_USER_PASSWORD_EXCEPTION_MSG);
             }
         }
 
@@ -275,12 +276,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(357, "Error listing windows groups.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(357, "Error listing windows groups.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
             return iGroup;
@@ -304,12 +305,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(358, "Error ensuring windows groups.");
+                throw new BusinessException(ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(358, "Error ensuring windows groups.");
+                throw new BusinessException(ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
             return iGroup;

@@ -8,6 +8,7 @@
 using System;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using DAL = Zalviria.RDP.Services.DAL;
 
@@ -55,12 +56,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(302, "Error loading remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(302, "Error loading remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_LOAD_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
 
             return eRemoteUserSettings;
@@ -82,12 +83,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(303, "Error saving remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(303, "Error saving remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_SAVE_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -107,12 +108,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(304, "Error deleting remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(304, "Error deleting remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
         }
 
@@ -132,12 +133,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(305, "Error checking remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(305, "Error checking remote user settings.");
+                throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_USER_SETTINGS_EXCEPTION_MSG);
             }
 
             return exists;
@@ -159,12 +160,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(306, "Error updating remote user applications.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(306, "Error updating remote user applications.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_APPLICATIONS_EXCEPTION_MSG);
             }
         }
 
@@ -184,12 +185,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(307, "Error updating remote user directories.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(307, "Error updating remote user directories.");
+                throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_USER_DIRECTORIES_EXCEPTION_MSG);
             }
         }
     }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using Zalviria.Logging;
 using Zalviria.RDP.Common.Entities;
 using Zalviria.RDP.Common.Enumerations;
+using Zalviria.RDP.Services.Common.Exceptions;
 using Zalviria.Win.Core.Exceptions;
 using DAL = Zalviria.RDP.Services.DAL;
 
@@ -63,12 +64,12 @@ namespace Zalviria.RDP.Services.BAL
                 // The new exception carries only the code and message, so the original cause
                 // survives only in the log. Both clauses produce the same code, so callers cannot
                 // tell a database failure from any other kind.
-                throw new BusinessException(550, "Error listing user sessions.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_SESSION_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(550, "Error listing user sessions.");
+                throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_SESSION_EXCEPTION_MSG);
             }
 
             return eRemoteSessions;
@@ -86,12 +87,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(551, "Error logging off user session.");
+                throw new BusinessException(ExceptionCodes.BAL_LOGOFF_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_LOGOFF_REMOTE_SESSION_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(551, "Error logging off user session.");
+                throw new BusinessException(ExceptionCodes.BAL_LOGOFF_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_LOGOFF_REMOTE_SESSION_EXCEPTION_MSG);
             }
         }
 
@@ -107,12 +108,12 @@ namespace Zalviria.RDP.Services.BAL
             catch (DatabaseException dbex)
             {
                 LogHelper.WriteLog(dbex);
-                throw new BusinessException(552, "Error disconnecting user session.");
+                throw new BusinessException(ExceptionCodes.BAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_MSG);
             }
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
-                throw new BusinessException(552, "Error disconnecting user session.");
+                throw new BusinessException(ExceptionCodes.BAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_CODE, ExceptionCodes.BAL_DISCONNECT_REMOTE_SESSION_EXCEPTION_MSG);
             }
         }
     }
