@@ -87,17 +87,17 @@ namespace Zalviria.RDP.Services.BAL
             {
                 // A fresh data-access object is created per call and disposed by the using block
                 // before returning, so no DAL instance is kept on this class between calls.
-                using (DAL.RemoteApp remoteApp = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
-                    applications = remoteApp.List(filter);
+                    applications = remoteAppDAL.List(filter);
                 }
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
                 // Database and other failures are both logged with their original detail and
                 // replaced by the same code 402, so callers get one error type and the cause is
                 // kept only in the log.
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
@@ -120,16 +120,16 @@ namespace Zalviria.RDP.Services.BAL
 
             try
             {
-                using (DAL.RemoteApp app = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
                     // The result is whatever the DAL returns for this name; the local starts as
                     // null and is only replaced by this call.
-                    remoteApp = app.Get(name);
+                    remoteApp = remoteAppDAL.Get(name);
                 }
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_GET_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
@@ -151,15 +151,15 @@ namespace Zalviria.RDP.Services.BAL
 
             try
             {
-                using (DAL.RemoteApp remoteApp = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
                     // Used directly by callers and internally by Add and Edit as their name check.
-                    exists = remoteApp.Exists(name);
+                    exists = remoteAppDAL.Exists(name);
                 }
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_EXISTS_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
@@ -187,9 +187,9 @@ namespace Zalviria.RDP.Services.BAL
                     throw new ValidationException(ValidationCodes.REMOTE_APP_ALREADY_EXISTS_VALIDATION_MSG);
                 }
 
-                using (DAL.RemoteApp app = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
-                    app.Add(remoteApp);
+                    remoteAppDAL.Add(remoteApp);
                 }
             }
             catch (ValidationException vEx)
@@ -199,9 +199,9 @@ namespace Zalviria.RDP.Services.BAL
                 LogHelper.WriteLog(vEx);
                 throw vEx;
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_INS_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
@@ -226,9 +226,9 @@ namespace Zalviria.RDP.Services.BAL
                     throw new ValidationException(ValidationCodes.REMOTE_APP_DOES_NOT_EXIST_VALIDATION_MSG);
                 }
 
-                using (DAL.RemoteApp app = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
-                    app.Edit(remoteApp);
+                    remoteAppDAL.Edit(remoteApp);
                 }
 
                 // User settings are refreshed only after the DAL edit call has returned, so a
@@ -244,9 +244,9 @@ namespace Zalviria.RDP.Services.BAL
                 LogHelper.WriteLog(vEx);
                 throw vEx;
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_UPD_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)
@@ -264,18 +264,18 @@ namespace Zalviria.RDP.Services.BAL
         {
             try
             {
-                using (DAL.RemoteApp remoteApp = new DAL.RemoteApp())
+                using (DAL.RemoteApp remoteAppDAL = new DAL.RemoteApp())
                 {
                     // Unlike Add and Edit, no existence check precedes the delete; the outcome for
                     // an unknown name is left to the DAL call.
-                    remoteApp.Delete(name);
+                    remoteAppDAL.Delete(name);
                 }
             }
-            catch (DatabaseException dEx)
+            catch (DatabaseException dbex)
             {
                 // Any failure from the delete, database or otherwise, is logged and reported under
                 // code 407.
-                LogHelper.WriteLog(dEx);
+                LogHelper.WriteLog(dbex);
                 throw new BusinessException(ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_CODE, ExceptionCodes.BAL_DEL_REMOTE_APP_EXCEPTION_MSG);
             }
             catch (Exception ex)

@@ -95,9 +95,9 @@ namespace Zalviria.RDP.Services.BAL
 
             try
             {
-                using (DAL.RemoteUser remoteUser = new DAL.RemoteUser())
+                using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
                 {
-                    eRemoteUser = remoteUser.Get(group, username);
+                    eRemoteUser = remoteUserDAL.Get(group, username);
                 }
             }
             catch (DatabaseException dbex)
@@ -120,9 +120,9 @@ namespace Zalviria.RDP.Services.BAL
 
             try
             {
-                using (DAL.RemoteUser remoteUser = new DAL.RemoteUser())
+                using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
                 {
-                    exists = remoteUser.Exists(group, username);
+                    exists = remoteUserDAL.Exists(group, username);
                 }
             }
             catch (DatabaseException dbex)
@@ -264,13 +264,13 @@ namespace Zalviria.RDP.Services.BAL
         /// </summary>
         public IList<string> ListGroup()
         {
-            IList<string> iGroup = null;
+            IList<string> groups = null;
 
             try
             {
                 using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
                 {
-                    iGroup = remoteUserDAL.ListGroup();
+                    groups = remoteUserDAL.ListGroup();
                 }
             }
             catch (DatabaseException dbex)
@@ -284,7 +284,7 @@ namespace Zalviria.RDP.Services.BAL
                 throw new BusinessException(ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_LIST_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
-            return iGroup;
+            return groups;
         }
 
         /// <summary>
@@ -293,13 +293,13 @@ namespace Zalviria.RDP.Services.BAL
         /// </summary>
         public IList<string> EnsureGroup(IList<string> groups)
         {
-            IList<string> iGroup = null;
+            IList<string> existingGroups = null;
 
             try
             {
                 using (DAL.RemoteUser remoteUserDAL = new DAL.RemoteUser())
                 {
-                    iGroup = remoteUserDAL.EnsureGroup(groups);
+                    existingGroups = remoteUserDAL.EnsureGroup(groups);
                 }
             }
             catch (DatabaseException dbex)
@@ -313,7 +313,7 @@ namespace Zalviria.RDP.Services.BAL
                 throw new BusinessException(ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_CODE, ExceptionCodes.BAL_ENSURE_WINDOWS_GROUP_EXCEPTION_MSG);
             }
 
-            return iGroup;
+            return existingGroups;
         }
     }
 }
