@@ -310,10 +310,10 @@ namespace Zalviria.RDP.Services.DAL
 
         /// <summary>
         /// Ensure the groups existence.
-        /// If the group not exist, it will automatically create.
+        /// Groups that do not exist are left out of the result.
         /// </summary>
         /// <param name="groups">List of group to ensure the existance.</param>
-        /// <returns>Group list which trying to create</returns>
+        /// <returns>The groups that exist.</returns>
         public IList<string> EnsureGroup(IList<string> groups)
         {
             IList<string> result = null;

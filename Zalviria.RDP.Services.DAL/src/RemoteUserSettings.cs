@@ -200,9 +200,6 @@ namespace Zalviria.RDP.Services.DAL {
         /// <summary>
         /// Performs an update to the personal user file by directly replacing the
         /// application contents with the specified remote application configuration.
-        /// This method is special to remote application and will be use by temoporary
-        /// user and local user. This is to perform the saving process after the person
-        /// electronically signed to create, update or delete.
         /// 
         /// This method is used by remote application UI only.
         /// </summary>
@@ -240,9 +237,6 @@ namespace Zalviria.RDP.Services.DAL {
         /// <summary>
         /// Performs an update to the personal user file by directly replacing the
         /// directory contents with the specified remote directory configuration.
-        /// This method is special to remote directory and will be use by temoporary
-        /// user and local user. This is to perform the saving process after the person
-        /// electronically signed to create, update or delete.
         /// 
         /// This method is used by remote directory UI only.
         /// </summary>

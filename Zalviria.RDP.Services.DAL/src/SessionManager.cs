@@ -124,8 +124,7 @@ namespace Zalviria.RDP.Services.DAL
         {
             try
             {
-                // The session ID is not checked here, so an unknown ID fails inside WindowsRdsMgmt
-                // and is reported as code 1351.
+                // The session ID is not checked here, and WindowsRdsMgmt ignores an unknown one.
                 WindowsRdsMgmt.Instance.Logoff(sessionID);
             }
             catch (Exception ex)
